@@ -1,0 +1,21 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Holds only the outer address; the pointers it points to are never read or marshalled here.
+/// </summary>
+public class SWIGTYPE_p_p_char {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_p_char(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_p_char() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_p_char obj) {
+    return (obj != null) ? obj.swigCPtr : new HandleRef(null, IntPtr.Zero);
+  }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Runtime.InteropServices;
+
+public class SWIGTYPE_p_p_float {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_p_float(IntPtr cPtr, bool futureUse) {
+    // Passing this as the HandleRef wrapper keeps the object alive until native calls return.
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_p_float() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_p_float obj) {
+    return (obj != null) ? obj.swigCPtr : new HandleRef(null, IntPtr.Zero);
+  }
+}

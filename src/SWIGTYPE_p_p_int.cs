@@ -1,0 +1,19 @@
+using System;
+using System.Runtime.InteropServices;
+
+public class SWIGTYPE_p_p_int {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_p_int(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_p_int() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_p_int obj) {
+    // A null wrapper throws nothing here; native code simply gets a zero pointer.
+    return (obj != null) ? obj.swigCPtr : new HandleRef(null, IntPtr.Zero);
+  }
+}
