@@ -1,0 +1,5 @@
+public enum ECovType {
+  FULL = 0,
+  DIAG = 1,
+  SPHERICAL = 2
+}

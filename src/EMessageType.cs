@@ -1,0 +1,12 @@
+public enum EMessageType {
+  MSG_GCDEBUG = 0,
+  MSG_DEBUG = 1,
+  MSG_INFO = 2,
+  MSG_NOTICE = 3,
+  MSG_WARN = 4,
+  MSG_ERROR = 5,
+  MSG_CRITICAL = 6,
+  MSG_ALERT = 7,
+  MSG_EMERGENCY = 8,
+  MSG_MESSAGEONLY = 9
+}

@@ -1,0 +1,4 @@
+public enum EOptimizationType {
+  FASTBUTMEMHUNGRY = 0,
+  SLOWBUTMEMEFFICIENT = 1
+}

@@ -1,0 +1,5 @@
+public enum EPCAMode {
+  THRESHOLD = 0,
+  VARIANCE_EXPLAINED = 1,
+  FIXED_NUMBER = 2
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Runtime.InteropServices;
+
+public class SWIGTYPE_p_f_r_bool_r_bool__void {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_f_r_bool_r_bool__void(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_f_r_bool_r_bool__void() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_f_r_bool_r_bool__void obj) {
+    return (obj != null) ? obj.swigCPtr : new HandleRef(null, IntPtr.Zero);
+  }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Runtime.InteropServices;
+
+public class SWIGTYPE_p_p_VwExample {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_p_VwExample(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_p_VwExample() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_p_VwExample obj) {
+    return (obj != null) ? obj.swigCPtr : new HandleRef(null, IntPtr.Zero);
+  }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Runtime.InteropServices;
+
+public class SWIGTYPE_p_shogun__CSimpleFeaturesT_unsigned_int_t {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_shogun__CSimpleFeaturesT_unsigned_int_t(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_shogun__CSimpleFeaturesT_unsigned_int_t() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_shogun__CSimpleFeaturesT_unsigned_int_t obj) {
+    return (obj != null) ? obj.swigCPtr : new HandleRef(null, IntPtr.Zero);
+  }
+}

@@ -1,0 +1,84 @@
+// Stand-in for the native library: the kernel, normalizer and distance bases.
+// Entry [i, j] of a kernel or distance matrix pairs the i-th left vector with the j-th right one.
+#pragma once
+#include <utility>
+#include <vector>
+
+#include "features.h"
+
+struct Kernel;
+
+// The plain normalizer leaves values as they are.
+struct KernelNormalizer : Object {
+  int type = N_REGULAR;
+  std::string name() const override { return "KernelNormalizer"; }
+  virtual bool init(Kernel* k) { return true; }
+  virtual double normalize(double value, int i, int j) { return value; }
+  virtual double normalize_lhs(double value, int i) { return value; }
+  virtual double normalize_rhs(double value, int j) { return value; }
+};
+
+struct Kernel : Object {
+  Hold<Features> lhs, rhs;
+  Hold<KernelNormalizer> normalizer{new KernelNormalizer};
+  int cache_size = 10;
+  int optimization_type = FASTBUTMEMHUNGRY;
+  bool optimized = false;
+  double combined_weight = 1;
+  unsigned long long properties = 0;
+  std::vector<std::pair<int, double>> normal;  // left vectors and their weights
+
+  std::string name() const override { return "Kernel"; }
+  virtual int kernel_type() const = 0;
+  virtual int feature_type() const { return F_UNKNOWN; }
+  virtual int feature_class() const { return C_UNKNOWN; }
+  // The value on left vector i and right vector j, before normalization.
+  virtual double compute(int i, int j) = 0;
+  // Checks the features (class and type) before they are taken.
+  virtual void check_features(Features* l, Features* r) const;
+  virtual bool init(Features* l, Features* r);
+  virtual void remove_lhs() { lhs.reset(nullptr); }
+  virtual void remove_rhs() { rhs.reset(nullptr); }
+
+  int num_lhs() const { return lhs ? lhs->num_vectors() : 0; }
+  int num_rhs() const { return rhs ? rhs->num_vectors() : 0; }
+  double kernel(int i, int j);
+  Mat kernel_matrix();
+
+  // The normal: sum of weight times kernel over the left vectors added to it.
+  virtual void clear_normal() { normal.clear(); }
+  virtual void add_to_normal(int i, double weight) { normal.emplace_back(i, weight); }
+  virtual bool init_optimization(int n, const int* idx, const double* weights);
+  virtual bool delete_optimization();
+  virtual double compute_optimized(int j);
+};
+
+// A kernel on two DotFeatures sets.
+struct DotKernel : Kernel {
+  std::string name() const override { return "DotKernel"; }
+  void check_features(Features* l, Features* r) const override;
+  int feature_type() const override { return F_DREAL; }
+  int feature_class() const override { return C_SIMPLE; }
+  DotFeatures* left() const { return static_cast<DotFeatures*>(lhs.get()); }
+  DotFeatures* right() const { return static_cast<DotFeatures*>(rhs.get()); }
+};
+
+struct Distance : Object {
+  Hold<Features> lhs, rhs;
+
+  std::string name() const override { return "Distance"; }
+  virtual double compute(int i, int j) = 0;
+  virtual bool init(Features* l, Features* r);
+  int num_lhs() const { return lhs ? lhs->num_vectors() : 0; }
+  int num_rhs() const { return rhs ? rhs->num_vectors() : 0; }
+  double distance(int i, int j);
+  Mat distance_matrix();
+};
+
+// A distance on two RealFeatures sets.
+struct SimpleRealDistance : Distance {
+  std::string name() const override { return "SimpleRealDistance"; }
+  bool init(Features* l, Features* r) override;
+  Vec left(int i) const { return static_cast<RealFeatures*>(lhs.get())->vector(i); }
+  Vec right(int j) const { return static_cast<RealFeatures*>(rhs.get())->vector(j); }
+};
