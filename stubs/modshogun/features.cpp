@@ -84,3 +84,85 @@ API void* CSharp_new_AsciiFile(const char* fname, char rw) {
     return give(new AsciiFile(need(fname, "fname"), rw));
   });
 }
+
+Mat RealPreprocessor::apply_to_matrix(RealFeatures* f) {
+  Mat in = need(f, "features")->features();
+  std::vector<Vec> out;
+  for (int i = 0; i < in.cols(); i++) out.push_back(apply_to_vector(in.col(i)));
+  Mat m(out.empty() ? 0 : out[0].size(), in.cols());
+  for (int i = 0; i < in.cols(); i++) m.col(i) = out[i];
+  f->matrix = m;
+  f->subset_active = false;
+  return m;
+}
+
+API unsigned CSharp_Preprocessor_init(void* self, void* features) {
+  return guard([&] { return as<Preprocessor>(self)->init(as<Features>(features, "features")); });
+}
+
+API void* CSharp_RealPreprocessor_apply_to_feature_matrix(void* self, void* features) {
+  return guard([&] {
+    return buffer(as<RealPreprocessor>(self)->apply_to_matrix(as<RealFeatures>(features, "features")));
+  });
+}
+
+API void* CSharp_RealPreprocessor_apply_to_feature_vector(void* self, int n, double* v) {
+  return guard([&] { return buffer(as<RealPreprocessor>(self)->apply_to_vector(from_array(v, n))); });
+}
+
+API void CSharp_DimensionReductionPreprocessor_set_target_dim(void* self, int dim) {
+  guard([&] { as<DimensionReductionPreprocessor>(self)->target_dim = dim; });
+}
+
+API int CSharp_DimensionReductionPreprocessor_get_target_dim(void* self) {
+  return guard([&] { return as<DimensionReductionPreprocessor>(self)->target_dim; });
+}
+
+API int CSharp_Features_get_num_vectors(void* self) {
+  return guard([&] { return as<Features>(self)->num_vectors(); });
+}
+
+API void* CSharp_new_StringCharFeatures(int n, char** src, int alphabet) {
+  return guard([&] { return give(strings_from<char>(src, n, alphabet)); });
+}
+
+API void* CSharp_new_StringByteFeatures(int n, char** src, int alphabet) {
+  return guard([&] { return give(strings_from<uint8_t>(src, n, alphabet)); });
+}
+
+API void* CSharp_new_StringWordFeatures(int alphabet) {
+  return guard([&] { return give(new StringWordFeatures(new Alphabet(alphabet))); });
+}
+
+// Words of p_order symbols from position start on, one per position; the symbols of a word lie
+// gap + 1 apart, and rev packs them last symbol first.
+API unsigned CSharp_StringWordFeatures_obtain_from_char(void* self, void* sf, int start, int p_order, int gap,
+                                                       unsigned rev) {
+  return guard([&] {
+    auto* words = as<StringWordFeatures>(self);
+    auto* chars = as<StringCharFeatures>(sf, "sf");
+    Alphabet* alphabet = chars->alphabet.get();
+    int bits = std::max(alphabet->num_bits(), 1);
+    if (p_order < 1 || start < 0 || gap < 0 || p_order * bits > 16) return false;
+    int span = (p_order - 1) * (gap + 1) + 1;
+    std::vector<std::vector<uint16_t>> result;
+    for (int v = 0; v < chars->num_vectors(); v++) {
+      const std::vector<char>& s = chars->string(v);
+      std::vector<uint16_t> w;
+      for (int i = start; i + span <= static_cast<int>(s.size()); i++) {
+        unsigned word = 0;
+        for (int k = 0; k < p_order; k++) {
+          int pos = i + (rev ? p_order - 1 - k : k) * (gap + 1);
+          word = (word << bits) | alphabet->remap_to_bin(s[pos]);
+        }
+        w.push_back(static_cast<uint16_t>(word));
+      }
+      result.push_back(w);
+    }
+    words->strings = result;
+    words->alphabet.reset(alphabet);
+    words->order = p_order;
+    words->subset_active = false;
+    return true;
+  });
+}

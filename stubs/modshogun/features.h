@@ -54,6 +54,20 @@ struct Preprocessor : Object {
   virtual bool init(Features* f) { return true; }
 };
 
+struct RealFeatures;
+
+// A preprocessor of dense real vectors; init fits it, the apply functions transform.
+struct RealPreprocessor : Preprocessor {
+  std::string name() const override { return "RealPreprocessor"; }
+  virtual Vec apply_to_vector(const Vec& v) = 0;
+  Mat apply_to_matrix(RealFeatures* f);  // transforms f in place and returns its new matrix
+};
+
+struct DimensionReductionPreprocessor : RealPreprocessor {
+  int target_dim = 1;
+  std::string name() const override { return "DimensionReductionPreprocessor"; }
+};
+
 struct Features : Object {
   std::vector<Hold<Preprocessor>> preprocessors;
   std::vector<bool> preprocessed;
@@ -111,6 +125,7 @@ template <class T>
 struct StringFeatures : Features {
   std::vector<std::vector<T>> strings;
   Hold<Alphabet> alphabet;
+  int order = 1;  // symbols per word, for words packed from an alphabet's codes
 
   explicit StringFeatures(Alphabet* a) : alphabet(a) {}
   std::string name() const override { return "StringFeatures"; }
