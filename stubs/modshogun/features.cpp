@@ -166,3 +166,19 @@ API unsigned CSharp_StringWordFeatures_obtain_from_char(void* self, void* sf, in
     return true;
   });
 }
+
+double align_cost(const std::string& a, const std::string& b, double gap_cost) {
+  std::vector<double> row(b.size() + 1);
+  for (size_t j = 0; j <= b.size(); j++) row[j] = j * gap_cost;
+  for (size_t i = 1; i <= a.size(); i++) {
+    double diagonal = row[0];
+    row[0] = i * gap_cost;
+    for (size_t j = 1; j <= b.size(); j++) {
+      double best = std::min(row[j], row[j - 1]) + gap_cost;
+      best = std::min(best, diagonal + (a[i - 1] == b[j - 1] ? 0 : 1));
+      diagonal = row[j];
+      row[j] = best;
+    }
+  }
+  return row[b.size()];
+}

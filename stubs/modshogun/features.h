@@ -168,3 +168,6 @@ StringFeatures<T>* strings_from(char** src, int n, int alphabet) {
   }
   return f;
 }
+
+// The cost of the best global alignment of a and b: a mismatch costs 1, a gap gap_cost.
+double align_cost(const std::string& a, const std::string& b, double gap_cost);
