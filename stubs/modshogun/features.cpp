@@ -182,3 +182,168 @@ double align_cost(const std::string& a, const std::string& b, double gap_cost) {
   }
   return row[b.size()];
 }
+
+// The members every feature set shares, through the Features virtuals.
+
+static Preprocessor* preprocessor(Features* f, int num) {
+  check_index(num, f->preprocessors.size(), "preprocessor");
+  return f->preprocessors[num].get();
+}
+
+API int CSharp_Features_add_preprocessor(void* self, void* p) {
+  return guard([&] {
+    auto* f = as<Features>(self);
+    f->preprocessors.emplace_back(as<Preprocessor>(p, "p"));
+    f->preprocessed.push_back(false);
+    return static_cast<int>(f->preprocessors.size());
+  });
+}
+
+API void* CSharp_Features_get_preprocessor(void* self, int num) {
+  return guard([&] { return static_cast<void*>(preprocessor(as<Features>(self), num)); });
+}
+
+// The removed preprocessor keeps a hold of its own for the caller.
+API void* CSharp_Features_del_preprocessor(void* self, int num) {
+  return guard([&] {
+    auto* f = as<Features>(self);
+    void* p = give(preprocessor(f, num));
+    f->preprocessors.erase(f->preprocessors.begin() + num);
+    f->preprocessed.erase(f->preprocessed.begin() + num);
+    return p;
+  });
+}
+
+API void CSharp_Features_set_preprocessed(void* self, int num) {
+  guard([&] {
+    auto* f = as<Features>(self);
+    preprocessor(f, num);
+    f->preprocessed[num] = true;
+  });
+}
+
+API unsigned CSharp_Features_is_preprocessed(void* self, int num) {
+  return guard([&] {
+    auto* f = as<Features>(self);
+    preprocessor(f, num);
+    return static_cast<bool>(f->preprocessed[num]);
+  });
+}
+
+API int CSharp_Features_get_num_preprocessed(void* self) {
+  return guard([&] {
+    auto* f = as<Features>(self);
+    return static_cast<int>(std::count(f->preprocessed.begin(), f->preprocessed.end(), true));
+  });
+}
+
+API int CSharp_Features_get_num_preprocessors(void* self) {
+  return guard([&] { return static_cast<int>(as<Features>(self)->preprocessors.size()); });
+}
+
+API void CSharp_Features_clean_preprocessors(void* self) {
+  guard([&] {
+    auto* f = as<Features>(self);
+    f->preprocessors.clear();
+    f->preprocessed.clear();
+  });
+}
+
+API int CSharp_Features_get_cache_size(void* self) {
+  return guard([&] { return as<Features>(self)->cache_size; });
+}
+
+API int CSharp_Features_get_size(void* self) {
+  return guard([&] { return as<Features>(self)->element_size(); });
+}
+
+API int CSharp_Features_get_feature_type(void* self) {
+  return guard([&] { return as<Features>(self)->feature_type(); });
+}
+
+API int CSharp_Features_get_feature_class(void* self) {
+  return guard([&] { return as<Features>(self)->feature_class(); });
+}
+
+API void* CSharp_Features_duplicate(void* self) {
+  return guard([&] { return give(as<Features>(self)->duplicate()); });
+}
+
+API unsigned CSharp_Features_reshape(void* self, int num_features, int num_vectors) {
+  return guard([&] { return as<Features>(self)->reshape(num_features, num_vectors); });
+}
+
+API void CSharp_Features_list_feature_obj(void* self) {
+  guard([&] {
+    auto* f = as<Features>(self);
+    message(MSG_INFO, f->name() + ": " + std::to_string(f->num_vectors()) + " vectors, type " +
+                          std::to_string(f->feature_type()) + ", class " + std::to_string(f->feature_class()) +
+                          ", " + std::to_string(f->preprocessors.size()) + " preprocessors\n");
+  });
+}
+
+API void CSharp_Features_save(void* self, void* writer) {
+  guard([&] { as<Features>(self)->save(as<File>(writer, "writer")); });
+}
+
+API void CSharp_Features_load(void* self, void* loader) {
+  guard([&] { as<Features>(self)->load(as<File>(loader, "loader")); });
+}
+
+API unsigned CSharp_Features_check_feature_compatibility(void* self, void* other) {
+  return guard([&] {
+    auto *f = as<Features>(self), *g = as<Features>(other, "f");
+    return f->feature_class() == g->feature_class() && f->feature_type() == g->feature_type();
+  });
+}
+
+API unsigned CSharp_Features_has_property(void* self, int p) {
+  return guard([&] { return (as<Features>(self)->properties & p) != 0; });
+}
+
+API void CSharp_Features_set_property(void* self, int p) {
+  guard([&] { as<Features>(self)->properties |= p; });
+}
+
+API void CSharp_Features_unset_property(void* self, int p) {
+  guard([&] { as<Features>(self)->properties &= ~static_cast<unsigned long long>(p); });
+}
+
+// A subset given in memory is a std::vector<int> of stored positions.
+API void CSharp_Features_set_subset(void* self, void* subset) {
+  guard([&] {
+    auto* f = as<Features>(self);
+    auto* indices = need(static_cast<std::vector<int>*>(subset), "subset");
+    for (int i : *indices) check_index(i, f->total_vectors(), "subset");
+    f->subset = *indices;
+    f->subset_active = true;
+  });
+}
+
+API void CSharp_Features_remove_subset(void* self) {
+  guard([&] {
+    auto* f = as<Features>(self);
+    f->subset.clear();
+    f->subset_active = false;
+  });
+}
+
+// The vector count follows the subset on every call, so nothing is left to update.
+API void CSharp_Features_subset_changed_post(void* self) {
+  guard([&] { as<Features>(self); });
+}
+
+API int CSharp_Features_subset_idx_conversion(void* self, int idx) {
+  return guard([&] { return as<Features>(self)->index(idx); });
+}
+
+API unsigned CSharp_Features_has_subset(void* self) {
+  return guard([&] { return as<Features>(self)->subset_active; });
+}
+
+API void* CSharp_Features_copy_subset(void* self, int n, int* indices) {
+  return guard([&] {
+    if (n > 0) need(indices, "indices");
+    return give(as<Features>(self)->select(std::vector<int>(indices, indices + n)));
+  });
+}
