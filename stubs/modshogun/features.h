@@ -15,13 +15,14 @@ struct Labels : Object {
 
 struct Alphabet : Object {
   int type;
-  std::string symbols;  // the valid symbols in code order; empty for the raw byte alphabets
+  std::string symbols;  // the valid symbols in code order; the raw alphabets use the bytes 0..n-1
   int to_bin[256];      // a symbol's code, or -1 when it is not in the alphabet
   long long histogram[256] = {};
 
   explicit Alphabet(int type);
   explicit Alphabet(const std::string& symbols);
   std::string name() const override { return "Alphabet"; }
+  void set(int type);
   int num_symbols() const;
   int num_bits() const;
   bool is_valid(unsigned char c) const { return to_bin[c] >= 0; }
