@@ -3,6 +3,9 @@ using System.Diagnostics;
 using System.IO;
 using Xunit;
 
+// The native side keeps one random generator and one SGIO, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class StartUpTests {
   [Fact]
   public void ExamplePrintsMessagesAtTheLogLevelOnly() {
