@@ -7,6 +7,7 @@
 #include "features.h"
 
 struct Kernel;
+struct KernelMachine;
 
 // The plain normalizer leaves values as they are.
 struct KernelNormalizer : Object {
@@ -27,14 +28,14 @@ struct Kernel : Object {
   double combined_weight = 1;
   unsigned long long properties = 0;
   std::vector<std::pair<int, double>> normal;  // left vectors and their weights
+  Mat custom;                                  // a loaded or precomputed matrix: when set, the values
+  std::vector<double> weight_cache;            // what get_subkernel_weights hands out
 
   std::string name() const override { return "Kernel"; }
   virtual int kernel_type() const = 0;
   virtual int feature_type() const { return F_UNKNOWN; }
   virtual int feature_class() const { return C_UNKNOWN; }
-  // The value on left vector i and right vector j, before normalization.
-  virtual double compute(int i, int j) = 0;
-  // Checks the features (class and type) before they are taken.
+  virtual double compute(int i, int j) = 0;  // on left vector i and right vector j, not normalized
   virtual void check_features(Features* l, Features* r) const;
   virtual bool init(Features* l, Features* r);
   virtual void remove_lhs() { lhs.reset(nullptr); }
@@ -51,6 +52,17 @@ struct Kernel : Object {
   virtual bool init_optimization(int n, const int* idx, const double* weights);
   virtual bool delete_optimization();
   virtual double compute_optimized(int j);
+  bool init_optimization(KernelMachine* m);  // on its support vectors and alphas
+  // target[i] += factor * sum_k alphas[k] kernel(idx[k], vec_idx[i])
+  void compute_batch(int num_vec, const int* vec_idx, double* target, int num_sv, const int* idx, const double* alphas,
+                     double factor);
+
+  // The weights of the kernel's parts: one (combined_weight) for a plain kernel.
+  virtual int num_subkernels() { return 1; }
+  virtual std::vector<double> subkernel_weights() { return {combined_weight}; }
+  virtual void set_subkernel_weights(const std::vector<double>& w);
+  // Each part's compute_optimized(j), into out[0 .. num_subkernels()).
+  virtual void by_subkernel(int j, double* out) { out[0] = compute_optimized(j); }
 };
 
 // A kernel on two DotFeatures sets.

@@ -1,0 +1,172 @@
+// Stand-in for the native library modshogun: the combined kernel, the weighted sum of its
+// subkernels on the same features, with its list and weight members.
+#include "kernel_entry.h"
+
+API void CSharp_Kernel_compute_batch__SWIG_0(void*, int, void*, void*, int, void*, void*, double);
+API void* CSharp_Kernel_get_subkernel_weights(void*, void*);
+
+struct CombinedKernel : Kernel {
+  std::vector<Hold<Kernel>> kernels;
+  size_t current = 0;   // the list position of get_first/get_next, insert and delete
+  bool append_weights;  // each subkernel's own weights instead of one weight a subkernel
+
+  explicit CombinedKernel(bool append) : append_weights(append) {
+    properties = KP_KERNCOMBINATION | KP_BATCHEVALUATION;
+  }
+  std::string name() const override { return "CombinedKernel"; }
+  int kernel_type() const override { return K_COMBINED; }
+
+  void* at(size_t i) const { return i < kernels.size() ? kernels[i].get() : nullptr; }
+  bool insert(size_t pos, Kernel* k) {
+    kernels.insert(kernels.begin() + (current = pos), Hold<Kernel>(k));
+    return true;
+  }
+  bool remove_current() {
+    if (current >= kernels.size()) return false;
+    kernels.erase(kernels.begin() + current);
+    if (current && current == kernels.size()) current--;
+    return true;
+  }
+
+  double compute(int i, int j) override {
+    double sum = 0;
+    for (auto& k : kernels) sum += k->combined_weight * k->kernel(i, j);
+    return sum;
+  }
+  bool init(Features* l, Features* r) override {
+    for (auto& k : kernels) k->init(need(l, "lhs"), need(r, "rhs"));
+    return Kernel::init(l, r);
+  }
+  void remove_lhs() override {
+    for (auto& k : kernels) k->remove_lhs();
+    Kernel::remove_lhs();
+  }
+  void remove_rhs() override {
+    for (auto& k : kernels) k->remove_rhs();
+    Kernel::remove_rhs();
+  }
+  // The subkernels keep the normal too, for compute_by_subkernel.
+  void clear_normal() override {
+    for (auto& k : kernels) k->clear_normal();
+    Kernel::clear_normal();
+  }
+  void add_to_normal(int i, double w) override {
+    for (auto& k : kernels) k->add_to_normal(i, w);
+    Kernel::add_to_normal(i, w);
+  }
+
+  int parts(Kernel* k) { return append_weights ? k->num_subkernels() : 1; }
+  int num_subkernels() override { return subkernel_weights().size(); }
+  std::vector<double> subkernel_weights() override {
+    std::vector<double> w;
+    for (auto& k : kernels) {
+      auto own = append_weights ? k->subkernel_weights() : std::vector<double>{k->combined_weight};
+      w.insert(w.end(), own.begin(), own.end());
+    }
+    return w;
+  }
+  void set_subkernel_weights(const std::vector<double>& w) override {
+    if (static_cast<int>(w.size()) != num_subkernels()) error(name() + ": not one weight a subkernel");
+    auto from = w.begin();
+    for (auto& k : kernels) {
+      append_weights ? k->set_subkernel_weights({from, from + parts(k.get())}) : void(k->combined_weight = *from);
+      from += parts(k.get());
+    }
+  }
+  void by_subkernel(int j, double* out) override {
+    for (auto& k : kernels) {
+      append_weights ? k->by_subkernel(j, out) : void(*out = k->compute_optimized(j));
+      out += parts(k.get());
+    }
+  }
+};
+
+// The work of one thread: vec_idx[start .. end) into result[start .. end).
+struct KernelThreadPart {
+  Kernel* kernel;
+  double* result;
+  const int* vec_idx;
+  int start, end;
+  const int* IDX;  // the support vectors and their weights, for compute_kernel_helper
+  const double* weights;
+  int num_suppvec;
+};
+
+// result[i] = compute_optimized(vec_idx[i]), or else sum_k weights[k] kernel(IDX[k], vec_idx[i]).
+static void* run(void* p, bool optimized) {
+  auto* t = static_cast<KernelThreadPart*>(need(p, "p"));
+  Kernel* k = need(t->kernel, "kernel");
+  for (int i = t->start; i < t->end; i++) {
+    const int* v = need(t->vec_idx, "vec_idx") + i;
+    double& r = need(t->result, "result")[i] = 0;
+    optimized ? void(r = k->compute_optimized(*v)) : k->compute_batch(1, v, &r, t->num_suppvec, t->IDX, t->weights, 1);
+  }
+  return nullptr;
+}
+
+#define C as<CombinedKernel>(self)
+
+ENTRY(void*, new_CombinedKernel__SWIG_0, (int size, unsigned append), new_kernel(new CombinedKernel(append), size))
+ENTRY(void*, new_CombinedKernel__SWIG_1, (int size), new_kernel(new CombinedKernel(false), size))
+ENTRY(void*, new_CombinedKernel__SWIG_2, (), give(new CombinedKernel(false)))
+API void CSharp_CombinedKernel_list_kernels(void* self) {
+  guard([&] {
+    for (auto& k : C->kernels) message(MSG_INFO, k->name() + " " + std::to_string(k->combined_weight) + "\n");
+  });
+}
+METHOD(void*, CombinedKernel_get_first_kernel__SWIG_0, C->at(C->current = 0))
+METHOD(void*, CombinedKernel_get_next_kernel__SWIG_0, C->at(C->current = std::min(C->current + 1, C->kernels.size())))
+METHOD(void*, CombinedKernel_get_last_kernel, C->at(C->kernels.size() - 1))
+METHOD(void*, CombinedKernel_get_kernel, (check_index(i, C->kernels.size(), "kernel"), C->at(i)), int i)
+// A list element is the address of a subkernel's slot; past the end it is null.
+METHOD(void*, CombinedKernel_get_first_kernel__SWIG_1,
+       (*static_cast<void**>(need(current, "current")) = C->at(0) ? C->kernels.data() : nullptr, C->at(0)),
+       void* current)
+API void* CSharp_CombinedKernel_get_next_kernel__SWIG_1(void* self, void* current) {
+  return guard([&] {
+    auto& list = C->kernels;
+    auto** e = static_cast<Hold<Kernel>**>(need(current, "current"));
+    size_t next = *e ? *e - list.data() + 1 : list.size();
+    *e = next < list.size() ? &list[next] : nullptr;
+    return C->at(next);
+  });
+}
+// Before the current kernel.
+METHOD(unsigned, CombinedKernel_insert_kernel, C->insert(std::min(C->current, C->kernels.size()), as<Kernel>(k, "k")),
+       void* k)
+METHOD(unsigned, CombinedKernel_append_kernel, C->insert(C->kernels.size(), as<Kernel>(k, "k")), void* k)
+METHOD(unsigned, CombinedKernel_delete_kernel, C->remove_current())
+METHOD(unsigned, CombinedKernel_get_append_subkernel_weights, C->append_weights)
+// The batch of every kernel: the combined values already are the weighted sums.
+API void CSharp_CombinedKernel_compute_batch__SWIG_0(void* self, int n, void* vec_idx, void* target, int num_sv,
+                                                     void* idx, void* alphas, double factor) {
+  CSharp_Kernel_compute_batch__SWIG_0(self, n, vec_idx, target, num_sv, idx, alphas, factor);
+}
+API void CSharp_CombinedKernel_compute_batch__SWIG_1(void* self, int n, void* vec_idx, void* target, int num_sv,
+                                                     void* idx, void* alphas) {
+  CSharp_Kernel_compute_batch__SWIG_0(self, n, vec_idx, target, num_sv, idx, alphas, 1);
+}
+ENTRY(void*, CombinedKernel_compute_optimized_kernel_helper, (void* p), run(p, true))
+ENTRY(void*, CombinedKernel_compute_kernel_helper, (void* p), run(p, false))
+// Adds k's batch, times k's weight, to target.
+API void CSharp_CombinedKernel_emulate_compute_batch(void* self, void* k, int n, void* vec_idx, void* target,
+                                                     int num_sv, void* idx, void* weights) {
+  guard([&] {
+    Kernel* sub = (C, as<Kernel>(k, "k"));
+    sub->compute_batch(n, static_cast<int*>(vec_idx), static_cast<double*>(target), num_sv, static_cast<int*>(idx),
+                       static_cast<double*>(weights), sub->combined_weight);
+  });
+}
+API void* CSharp_CombinedKernel_get_subkernel_weights__SWIG_0(void* self, void* num) {
+  return CSharp_Kernel_get_subkernel_weights(self, num);
+}
+METHOD(void*, CombinedKernel_get_subkernel_weights__SWIG_1, buffer(C->subkernel_weights()))
+// Replaces each subkernel's values by its matrix on the present features.
+API unsigned CSharp_CombinedKernel_precompute_subkernels(void* self) {
+  return guard([&] {
+    if (!C->lhs || !C->rhs) error("CombinedKernel has no features");
+    for (auto& k : C->kernels) k->custom = k->kernel_matrix();
+    return true;
+  });
+}
+METHOD(void*, CombinedKernel_KernelToCombinedKernel, (void*)as<CombinedKernel>(n, "n"), void* n)

@@ -1,0 +1,26 @@
+// Stand-in for the native library modshogun: helpers of the kernel area's entry points.
+#pragma once
+#include "kernel.h"
+
+// An entry point whose guarded body returns expr; a METHOD takes self first, then the arguments.
+#define ENTRY(T, name, args, expr) \
+  API T CSharp_##name args { return guard([&] { return expr; }); }
+#define METHOD(T, name, expr, ...) \
+  API T CSharp_##name(void* self, ##__VA_ARGS__) { return guard([&] { return expr; }); }
+
+// A new object for the caller, initialized on l and r first (and freed when that fails).
+template <class T>
+void* new_on(T* o, void* l, void* r) {
+  Hold<T> hold(o);
+  o->init(as<Features>(l, "l"), as<Features>(r, "r"));
+  return give(o);
+}
+inline void* new_kernel(Kernel* k, int cache_size) { return k->cache_size = cache_size, give(k); }
+inline void* new_kernel_on(Kernel* k, void* l, void* r, int size = 10) { return new_on((k->cache_size = size, k), l, r); }
+
+// A new malloc'ed copy, for a raw double** that the caller gets.
+inline double* copy_out(const Vec& v) {
+  auto* out = static_cast<double*>(malloc(sizeof(double) * v.size()));
+  std::copy(v.data(), v.data() + v.size(), out);
+  return out;
+}
