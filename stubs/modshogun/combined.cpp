@@ -2,7 +2,6 @@
 // subkernels on the same features, with its list and weight members.
 #include "kernel_entry.h"
 
-API void CSharp_Kernel_compute_batch__SWIG_0(void*, int, void*, void*, int, void*, void*, double);
 API void* CSharp_Kernel_get_subkernel_weights(void*, void*);
 
 struct CombinedKernel : Kernel {
@@ -81,13 +80,13 @@ struct CombinedKernel : Kernel {
   }
 };
 
-// The work of one thread: vec_idx[start .. end) into result[start .. end).
+// One thread's work: vec_idx[start .. end) into result[start .. end).
 struct KernelThreadPart {
   Kernel* kernel;
   double* result;
   const int* vec_idx;
   int start, end;
-  const int* IDX;  // the support vectors and their weights, for compute_kernel_helper
+  const int* IDX;  // support vectors and weights, for compute_kernel_helper
   const double* weights;
   int num_suppvec;
 };
@@ -138,14 +137,7 @@ METHOD(unsigned, CombinedKernel_append_kernel, C->insert(C->kernels.size(), as<K
 METHOD(unsigned, CombinedKernel_delete_kernel, C->remove_current())
 METHOD(unsigned, CombinedKernel_get_append_subkernel_weights, C->append_weights)
 // The batch of every kernel: the combined values already are the weighted sums.
-API void CSharp_CombinedKernel_compute_batch__SWIG_0(void* self, int n, void* vec_idx, void* target, int num_sv,
-                                                     void* idx, void* alphas, double factor) {
-  CSharp_Kernel_compute_batch__SWIG_0(self, n, vec_idx, target, num_sv, idx, alphas, factor);
-}
-API void CSharp_CombinedKernel_compute_batch__SWIG_1(void* self, int n, void* vec_idx, void* target, int num_sv,
-                                                     void* idx, void* alphas) {
-  CSharp_Kernel_compute_batch__SWIG_0(self, n, vec_idx, target, num_sv, idx, alphas, 1);
-}
+BATCHES(CombinedKernel)
 ENTRY(void*, CombinedKernel_compute_optimized_kernel_helper, (void* p), run(p, true))
 ENTRY(void*, CombinedKernel_compute_kernel_helper, (void* p), run(p, false))
 // Adds k's batch, times k's weight, to target.
@@ -153,8 +145,7 @@ API void CSharp_CombinedKernel_emulate_compute_batch(void* self, void* k, int n,
                                                      int num_sv, void* idx, void* weights) {
   guard([&] {
     Kernel* sub = (C, as<Kernel>(k, "k"));
-    sub->compute_batch(n, static_cast<int*>(vec_idx), static_cast<double*>(target), num_sv, static_cast<int*>(idx),
-                       static_cast<double*>(weights), sub->combined_weight);
+    sub->compute_batch(n, (int*)vec_idx, (double*)target, num_sv, (int*)idx, (double*)weights, sub->combined_weight);
   });
 }
 API void* CSharp_CombinedKernel_get_subkernel_weights__SWIG_0(void* self, void* num) {

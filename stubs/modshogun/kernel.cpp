@@ -215,14 +215,7 @@ METHOD(unsigned, Kernel_init_optimization,
 METHOD(unsigned, Kernel_delete_optimization, K->delete_optimization())
 METHOD(unsigned, Kernel_init_optimization_svm, K->init_optimization(as<SVM>(svm, "svm")), void* svm)
 METHOD(double, Kernel_compute_optimized, K->compute_optimized(j), int j)
-METHOD(void, Kernel_compute_batch__SWIG_0,
-       K->compute_batch(n, static_cast<int*>(vec_idx), static_cast<double*>(target), num_sv, static_cast<int*>(idx),
-                        static_cast<double*>(alphas), factor),
-       int n, void* vec_idx, void* target, int num_sv, void* idx, void* alphas, double factor)
-API void CSharp_Kernel_compute_batch__SWIG_1(void* self, int n, void* vec_idx, void* target, int num_sv, void* idx,
-                                             void* alphas) {
-  CSharp_Kernel_compute_batch__SWIG_0(self, n, vec_idx, target, num_sv, idx, alphas, 1);
-}
+BATCHES(Kernel)
 METHOD(double, Kernel_get_combined_kernel_weight, K->combined_weight)
 METHOD(void, Kernel_set_combined_kernel_weight, void(K->combined_weight = w), double w)
 METHOD(int, Kernel_get_num_subkernels, K->num_subkernels())
