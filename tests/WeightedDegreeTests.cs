@@ -53,6 +53,19 @@ public class WeightedDegreeTests {
   }
 
   [Fact]
+  public void OptimizedKernelGivesTheTrainedMachinesOutput() {
+    string[] s = { "ACGTTGCA", "ACGATGCT", "TCGTAGCA", "TCGTTGCT" };
+    var f = Dna(s);
+    var k = new WeightedDegreeStringKernel(f, f, 3);
+    var svm = new GPBTSVM(1, k, new Labels(new double[] { 1, 1, -1, -1 }));
+    Assert.True(svm.train());
+    Assert.True(k.init_optimization_svm(svm));
+    Assert.True(k.is_tree_initialized());
+    double bias = svm.apply(0) - k.compute_optimized(0);
+    for (int j = 1; j < s.Length; j++) Assert.Equal(svm.apply(j), k.compute_optimized(j) + bias, 10);
+  }
+
+  [Fact]
   public void ComputePoim2BeforePreparePoim2Raises() {
     var k = new WeightedDegreePositionStringKernel(Dna("ACGT"), Dna("ACGT"), 2);
     Assert.Throws<ApplicationException>(() => k.compute_POIM2(2, null));
