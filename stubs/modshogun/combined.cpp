@@ -103,39 +103,35 @@ static void* run(void* p, bool optimized) {
   return nullptr;
 }
 
-#define C as<CombinedKernel>(self)
 
 ENTRY(void*, new_CombinedKernel__SWIG_0, (int size, unsigned append), new_kernel(new CombinedKernel(append), size))
 ENTRY(void*, new_CombinedKernel__SWIG_1, (int size), new_kernel(new CombinedKernel(false), size))
 ENTRY(void*, new_CombinedKernel__SWIG_2, (), give(new CombinedKernel(false)))
 API void CSharp_CombinedKernel_list_kernels(void* self) {
   guard([&] {
-    for (auto& k : C->kernels) message(MSG_INFO, k->name() + " " + std::to_string(k->combined_weight) + "\n");
+    for (auto& k : as<CombinedKernel>(self)->kernels) message(MSG_INFO, k->name() + " " + std::to_string(k->combined_weight) + "\n");
   });
 }
-METHOD(void*, CombinedKernel_get_first_kernel__SWIG_0, C->at(C->current = 0))
-METHOD(void*, CombinedKernel_get_next_kernel__SWIG_0, C->at(C->current = std::min(C->current + 1, C->kernels.size())))
-METHOD(void*, CombinedKernel_get_last_kernel, C->at(C->kernels.size() - 1))
-METHOD(void*, CombinedKernel_get_kernel, (check_index(i, C->kernels.size(), "kernel"), C->at(i)), int i)
+ENTRY(void*, CombinedKernel_get_first_kernel__SWIG_0, (void* self), as<CombinedKernel>(self)->at(as<CombinedKernel>(self)->current = 0))
+ENTRY(void*, CombinedKernel_get_next_kernel__SWIG_0, (void* self), as<CombinedKernel>(self)->at(as<CombinedKernel>(self)->current = std::min(as<CombinedKernel>(self)->current + 1, as<CombinedKernel>(self)->kernels.size())))
+ENTRY(void*, CombinedKernel_get_last_kernel, (void* self), as<CombinedKernel>(self)->at(as<CombinedKernel>(self)->kernels.size() - 1))
+ENTRY(void*, CombinedKernel_get_kernel, (void* self, int i), (check_index(i, as<CombinedKernel>(self)->kernels.size(), "kernel"), as<CombinedKernel>(self)->at(i)))
 // A list element is the address of a subkernel's slot; past the end it is null.
-METHOD(void*, CombinedKernel_get_first_kernel__SWIG_1,
-       (*static_cast<void**>(need(current, "current")) = C->at(0) ? C->kernels.data() : nullptr, C->at(0)),
-       void* current)
+ENTRY(void*, CombinedKernel_get_first_kernel__SWIG_1, (void* self, void* current), (*static_cast<void**>(need(current, "current")) = as<CombinedKernel>(self)->at(0) ? as<CombinedKernel>(self)->kernels.data() : nullptr, as<CombinedKernel>(self)->at(0)))
 API void* CSharp_CombinedKernel_get_next_kernel__SWIG_1(void* self, void* current) {
   return guard([&] {
-    auto& list = C->kernels;
+    auto& list = as<CombinedKernel>(self)->kernels;
     auto** e = static_cast<Hold<Kernel>**>(need(current, "current"));
     size_t next = *e ? *e - list.data() + 1 : list.size();
     *e = next < list.size() ? &list[next] : nullptr;
-    return C->at(next);
+    return as<CombinedKernel>(self)->at(next);
   });
 }
 // Before the current kernel.
-METHOD(unsigned, CombinedKernel_insert_kernel, C->insert(std::min(C->current, C->kernels.size()), as<Kernel>(k, "k")),
-       void* k)
-METHOD(unsigned, CombinedKernel_append_kernel, C->insert(C->kernels.size(), as<Kernel>(k, "k")), void* k)
-METHOD(unsigned, CombinedKernel_delete_kernel, C->remove_current())
-METHOD(unsigned, CombinedKernel_get_append_subkernel_weights, C->append_weights)
+ENTRY(unsigned, CombinedKernel_insert_kernel, (void* self, void* k), as<CombinedKernel>(self)->insert(std::min(as<CombinedKernel>(self)->current, as<CombinedKernel>(self)->kernels.size()), as<Kernel>(k, "k")))
+ENTRY(unsigned, CombinedKernel_append_kernel, (void* self, void* k), as<CombinedKernel>(self)->insert(as<CombinedKernel>(self)->kernels.size(), as<Kernel>(k, "k")))
+ENTRY(unsigned, CombinedKernel_delete_kernel, (void* self), as<CombinedKernel>(self)->remove_current())
+ENTRY(unsigned, CombinedKernel_get_append_subkernel_weights, (void* self), as<CombinedKernel>(self)->append_weights)
 // The batch of every kernel: the combined values already are the weighted sums.
 BATCHES(CombinedKernel)
 ENTRY(void*, CombinedKernel_compute_optimized_kernel_helper, (void* p), run(p, true))
@@ -144,20 +140,20 @@ ENTRY(void*, CombinedKernel_compute_kernel_helper, (void* p), run(p, false))
 API void CSharp_CombinedKernel_emulate_compute_batch(void* self, void* k, int n, void* vec_idx, void* target,
                                                      int num_sv, void* idx, void* weights) {
   guard([&] {
-    Kernel* sub = (C, as<Kernel>(k, "k"));
+    Kernel* sub = (as<CombinedKernel>(self), as<Kernel>(k, "k"));
     sub->compute_batch(n, (int*)vec_idx, (double*)target, num_sv, (int*)idx, (double*)weights, sub->combined_weight);
   });
 }
 API void* CSharp_CombinedKernel_get_subkernel_weights__SWIG_0(void* self, void* num) {
   return CSharp_Kernel_get_subkernel_weights(self, num);
 }
-METHOD(void*, CombinedKernel_get_subkernel_weights__SWIG_1, buffer(C->subkernel_weights()))
+ENTRY(void*, CombinedKernel_get_subkernel_weights__SWIG_1, (void* self), buffer(as<CombinedKernel>(self)->subkernel_weights()))
 // Replaces each subkernel's values by its matrix on the present features.
 API unsigned CSharp_CombinedKernel_precompute_subkernels(void* self) {
   return guard([&] {
-    if (!C->lhs || !C->rhs) error("CombinedKernel has no features");
-    for (auto& k : C->kernels) k->custom = k->kernel_matrix();
+    if (!as<CombinedKernel>(self)->lhs || !as<CombinedKernel>(self)->rhs) error("CombinedKernel has no features");
+    for (auto& k : as<CombinedKernel>(self)->kernels) k->custom = k->kernel_matrix();
     return true;
   });
 }
-METHOD(void*, CombinedKernel_KernelToCombinedKernel, (void*)as<CombinedKernel>(n, "n"), void* n)
+ENTRY(void*, CombinedKernel_KernelToCombinedKernel, (void* self, void* n), (void*)as<CombinedKernel>(n, "n"))

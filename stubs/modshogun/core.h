@@ -116,6 +116,10 @@ auto guard(F body) -> decltype(body()) {
   return decltype(body())();
 }
 
+// An entry point whose body is one expression, run under guard.
+#define ENTRY(RET, NAME, PARAMS, ...) \
+  API RET CSharp_##NAME PARAMS { return guard([&] { return __VA_ARGS__; }); }
+
 // Returned strings, allocated the way the C# marshaller frees them.
 char* cs_string(const std::string& s);
 

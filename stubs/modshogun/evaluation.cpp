@@ -61,7 +61,7 @@ ENTRY(void*, new_MeanAbsoluteError, (), give(new MeanEvaluation([](double p, dou
 ENTRY(void*, new_MulticlassAccuracy, (), give(new MeanEvaluation([](double p, double t) { return double(p == t); })))
 
 #define MEASURE(getter, m) \
-  METHOD(double, ContingencyTableEvaluation_get_##getter, as<ContingencyTableEvaluation>(self)->measure(m))
+  ENTRY(double, ContingencyTableEvaluation_get_##getter, (void* self), as<ContingencyTableEvaluation>(self)->measure(m))
 MEASURE(accuracy, ACCURACY)
 MEASURE(error_rate, ERROR_RATE)
 MEASURE(BAL, BAL)

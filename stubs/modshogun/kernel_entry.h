@@ -2,18 +2,12 @@
 #pragma once
 #include "kernel.h"
 
-// An entry point whose guarded body returns expr; a METHOD takes self first, then the arguments.
-#define ENTRY(T, name, args, expr) \
-  API T CSharp_##name args { return guard([&] { return expr; }); }
-#define METHOD(T, name, expr, ...) \
-  API T CSharp_##name(void* self, ##__VA_ARGS__) { return guard([&] { return expr; }); }
-
 // The batch entry points of a kernel class; without a factor it is 1.
-#define BATCH(cls, num, factor, ...)                                                                    \
-  METHOD(void, cls##_compute_batch__SWIG_##num,                                                         \
-         as<Kernel>(self)->compute_batch(n, (int*)v, (double*)t, m, (int*)i, (double*)a, factor), int n, \
-         void* v, void* t, int m, void* i, void* a, ##__VA_ARGS__)
-#define BATCHES(cls) BATCH(cls, 0, f, double f) BATCH(cls, 1, 1)
+#define BATCH(cls, num, factor, ...)                                                               \
+  ENTRY(void, cls##_compute_batch__SWIG_##num,                                                     \
+        (void* self, int n, void* v, void* t, int m, void* i, void* a __VA_ARGS__),                 \
+        as<Kernel>(self)->compute_batch(n, (int*)v, (double*)t, m, (int*)i, (double*)a, factor))
+#define BATCHES(cls) BATCH(cls, 0, f, , double f) BATCH(cls, 1, 1)
 
 // A new object for the caller, initialized on l and r first (and freed when that fails).
 template <class T>

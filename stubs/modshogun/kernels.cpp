@@ -153,25 +153,17 @@ struct WeightedDegreeRBFKernel : DotKernel {
 };
 
 #define NEW(name, args, expr) ENTRY(void*, new_##name, args, expr)
-#define L as<LinearKernel>(self)
-#define S as<SphericalKernel>(self)
 
 NEW(LinearKernel__SWIG_0, (), give(new LinearKernel))
 NEW(LinearKernel__SWIG_1, (void* l, void* r), new_kernel_on(new LinearKernel, l, r))
-METHOD(unsigned, LinearKernel_init_optimization__SWIG_0,
-       L->init_optimization(n, static_cast<int*>(idx), static_cast<double*>(alphas)), int n, void* idx, void* alphas)
-METHOD(unsigned, LinearKernel_init_optimization__SWIG_1, L->init_optimization(as<KernelMachine>(km, "km")), void* km)
+ENTRY(unsigned, LinearKernel_init_optimization__SWIG_0, (void* self, int n, void* idx, void* alphas), as<LinearKernel>(self)->init_optimization(n, static_cast<int*>(idx), static_cast<double*>(alphas)))
+ENTRY(unsigned, LinearKernel_init_optimization__SWIG_1, (void* self, void* km), as<LinearKernel>(self)->init_optimization(as<KernelMachine>(km, "km")))
 // The normal itself, valid while the kernel keeps it; *len gets its length.
-METHOD(void*, LinearKernel_get_normal, (*need(static_cast<int*>(len), "len") = L->w.size(), (void*)L->w.data()),
-       void* len)
+ENTRY(void*, LinearKernel_get_normal, (void* self, void* len), (*need(static_cast<int*>(len), "len") = as<LinearKernel>(self)->w.size(), (void*)as<LinearKernel>(self)->w.data()))
 // *dst_w gets a new copy of the normal, *dst_dims its length.
-METHOD(void, LinearKernel_get_w,
-       void((need(dst_w, "dst_w"), *need(static_cast<int*>(dst_dims), "dst_dims") = L->w.size(),
-             *static_cast<double**>(dst_w) = copy_out(L->w))),
-       void* dst_w, void* dst_dims)
-METHOD(void, LinearKernel_set_w,
-       void((L->w = from_array(need(static_cast<double*>(src_w), "src_w"), dim), L->optimized = true)), void* src_w,
-       int dim)
+ENTRY(void, LinearKernel_get_w, (void* self, void* dst_w, void* dst_dims), void((need(dst_w, "dst_w"), *need(static_cast<int*>(dst_dims), "dst_dims") = as<LinearKernel>(self)->w.size(),
+             *static_cast<double**>(dst_w) = copy_out(as<LinearKernel>(self)->w))))
+ENTRY(void, LinearKernel_set_w, (void* self, void* src_w, int dim), void((as<LinearKernel>(self)->w = from_array(need(static_cast<double*>(src_w), "src_w"), dim), as<LinearKernel>(self)->optimized = true)))
 
 NEW(PolyKernel__SWIG_0, (), give(new PolyKernel(2, true)))
 NEW(PolyKernel__SWIG_1, (void* l, void* r, int d, unsigned inhom, int size),
@@ -193,18 +185,17 @@ NEW(ConstKernel__SWIG_2, (void* l, void* r, double c), new_kernel_on(new ConstKe
 ON_DISTANCE(WaveKernel)
 ON_DISTANCE(SphericalKernel)
 ON_DISTANCE(MultiquadricKernel)
-METHOD(unsigned, SphericalKernel_init__SWIG_0, S->init(as<Features>(l, "l"), as<Features>(r, "r")), void* l, void* r)
+ENTRY(unsigned, SphericalKernel_init__SWIG_0, (void* self, void* l, void* r), as<SphericalKernel>(self)->init(as<Features>(l, "l"), as<Features>(r, "r")))
 // Hands the kernel's present features to its distance again.
-METHOD(void, SphericalKernel_init__SWIG_1, void(S->lhs && S->rhs && S->init(S->lhs.get(), S->rhs.get())))
-METHOD(void, SphericalKernel_set_sigma, void(S->p = s), double s)
-METHOD(double, SphericalKernel_get_sigma, S->p)
-METHOD(double, MultiquadricKernel_get_coef, as<MultiquadricKernel>(self)->p)
-METHOD(void, MultiquadricKernel_set_coef, void(as<MultiquadricKernel>(self)->p = c), double c)
+ENTRY(void, SphericalKernel_init__SWIG_1, (void* self), void(as<SphericalKernel>(self)->lhs && as<SphericalKernel>(self)->rhs && as<SphericalKernel>(self)->init(as<SphericalKernel>(self)->lhs.get(), as<SphericalKernel>(self)->rhs.get())))
+ENTRY(void, SphericalKernel_set_sigma, (void* self, double s), void(as<SphericalKernel>(self)->p = s))
+ENTRY(double, SphericalKernel_get_sigma, (void* self), as<SphericalKernel>(self)->p)
+ENTRY(double, MultiquadricKernel_get_coef, (void* self), as<MultiquadricKernel>(self)->p)
+ENTRY(void, MultiquadricKernel_set_coef, (void* self, double c), void(as<MultiquadricKernel>(self)->p = c))
 
 NEW(AUCKernel__SWIG_0, (), give(new AUCKernel))
 NEW(AUCKernel__SWIG_1, (int size, void* k), new_kernel(new AUCKernel(as<Kernel>(k, "subkernel")), size))
-METHOD(void*, AUCKernel_setup_auc_maximization, give(as<AUCKernel>(self)->setup(as<Labels>(labels, "labels"))),
-       void* labels)
+ENTRY(void*, AUCKernel_setup_auc_maximization, (void* self, void* labels), give(as<AUCKernel>(self)->setup(as<Labels>(labels, "labels"))))
 
 using WD = WeightedDegreeRBFKernel;
 NEW(WeightedDegreeRBFKernel__SWIG_0, (), give(new WD(1, 1, 1)))
@@ -214,5 +205,5 @@ NEW(WeightedDegreeRBFKernel__SWIG_2, (void* l, void* r, double width, int degree
     new_kernel_on(new WD(width, degree, n), l, r, size))
 NEW(WeightedDegreeRBFKernel__SWIG_3, (void* l, void* r, double width, int degree, int n),
     new_kernel_on(new WD(width, degree, n), l, r))
-METHOD(unsigned, WeightedDegreeRBFKernel_set_degree, d > 0 && (as<WD>(self)->degree = d), int d)
-METHOD(int, WeightedDegreeRBFKernel_get_degree, as<WD>(self)->degree)
+ENTRY(unsigned, WeightedDegreeRBFKernel_set_degree, (void* self, int d), d > 0 && (as<WD>(self)->degree = d))
+ENTRY(int, WeightedDegreeRBFKernel_get_degree, (void* self), as<WD>(self)->degree)

@@ -5,12 +5,6 @@
 
 #include "kernel.h"
 
-// An entry point that returns the value of its body, run under guard.
-#define ENTRY(RET, NAME, PARAMS, ...)          \
-  API RET CSharp_##NAME PARAMS {               \
-    return guard([&] { return __VA_ARGS__; }); \
-  }
-
 inline int* ints(void* p) { return static_cast<int*>(p); }
 inline double* doubles(void* p) { return static_cast<double*>(p); }
 
