@@ -103,21 +103,31 @@ static void* run(void* p, bool optimized) {
   return nullptr;
 }
 
-
 ENTRY(void*, new_CombinedKernel__SWIG_0, (int size, unsigned append), new_kernel(new CombinedKernel(append), size))
 ENTRY(void*, new_CombinedKernel__SWIG_1, (int size), new_kernel(new CombinedKernel(false), size))
 ENTRY(void*, new_CombinedKernel__SWIG_2, (), give(new CombinedKernel(false)))
 API void CSharp_CombinedKernel_list_kernels(void* self) {
   guard([&] {
-    for (auto& k : as<CombinedKernel>(self)->kernels) message(MSG_INFO, k->name() + " " + std::to_string(k->combined_weight) + "\n");
+    for (auto& k : as<CombinedKernel>(self)->kernels)
+      message(MSG_INFO, k->name() + " " + std::to_string(k->combined_weight) + "\n");
   });
 }
-ENTRY(void*, CombinedKernel_get_first_kernel__SWIG_0, (void* self), as<CombinedKernel>(self)->at(as<CombinedKernel>(self)->current = 0))
-ENTRY(void*, CombinedKernel_get_next_kernel__SWIG_0, (void* self), as<CombinedKernel>(self)->at(as<CombinedKernel>(self)->current = std::min(as<CombinedKernel>(self)->current + 1, as<CombinedKernel>(self)->kernels.size())))
-ENTRY(void*, CombinedKernel_get_last_kernel, (void* self), as<CombinedKernel>(self)->at(as<CombinedKernel>(self)->kernels.size() - 1))
-ENTRY(void*, CombinedKernel_get_kernel, (void* self, int i), (check_index(i, as<CombinedKernel>(self)->kernels.size(), "kernel"), as<CombinedKernel>(self)->at(i)))
+ENTRY(void*, CombinedKernel_get_first_kernel__SWIG_0, (void* self),
+      as<CombinedKernel>(self)->at(as<CombinedKernel>(self)->current = 0))
+ENTRY(void*, CombinedKernel_get_next_kernel__SWIG_0, (void* self),
+      as<CombinedKernel>(self)->at(
+          as<CombinedKernel>(self)->current = std::min(as<CombinedKernel>(self)->current + 1,
+                                                       as<CombinedKernel>(self)->kernels.size())))
+ENTRY(void*, CombinedKernel_get_last_kernel, (void* self),
+      as<CombinedKernel>(self)->at(as<CombinedKernel>(self)->kernels.size() - 1))
+ENTRY(void*, CombinedKernel_get_kernel, (void* self, int i),
+      (check_index(i, as<CombinedKernel>(self)->kernels.size(), "kernel"), as<CombinedKernel>(self)->at(i)))
 // A list element is the address of a subkernel's slot; past the end it is null.
-ENTRY(void*, CombinedKernel_get_first_kernel__SWIG_1, (void* self, void* current), (*static_cast<void**>(need(current, "current")) = as<CombinedKernel>(self)->at(0) ? as<CombinedKernel>(self)->kernels.data() : nullptr, as<CombinedKernel>(self)->at(0)))
+ENTRY(void*, CombinedKernel_get_first_kernel__SWIG_1, (void* self, void* current),
+      (*static_cast<void**>(need(current, "current")) = as<CombinedKernel>(self)->at(0)
+                                                            ? as<CombinedKernel>(self)->kernels.data()
+                                                            : nullptr,
+       as<CombinedKernel>(self)->at(0)))
 API void* CSharp_CombinedKernel_get_next_kernel__SWIG_1(void* self, void* current) {
   return guard([&] {
     auto& list = as<CombinedKernel>(self)->kernels;
@@ -128,8 +138,12 @@ API void* CSharp_CombinedKernel_get_next_kernel__SWIG_1(void* self, void* curren
   });
 }
 // Before the current kernel.
-ENTRY(unsigned, CombinedKernel_insert_kernel, (void* self, void* k), as<CombinedKernel>(self)->insert(std::min(as<CombinedKernel>(self)->current, as<CombinedKernel>(self)->kernels.size()), as<Kernel>(k, "k")))
-ENTRY(unsigned, CombinedKernel_append_kernel, (void* self, void* k), as<CombinedKernel>(self)->insert(as<CombinedKernel>(self)->kernels.size(), as<Kernel>(k, "k")))
+ENTRY(unsigned, CombinedKernel_insert_kernel, (void* self, void* k),
+      as<CombinedKernel>(self)->insert(std::min(as<CombinedKernel>(self)->current,
+                                                as<CombinedKernel>(self)->kernels.size()),
+                                       as<Kernel>(k, "k")))
+ENTRY(unsigned, CombinedKernel_append_kernel, (void* self, void* k),
+      as<CombinedKernel>(self)->insert(as<CombinedKernel>(self)->kernels.size(), as<Kernel>(k, "k")))
 ENTRY(unsigned, CombinedKernel_delete_kernel, (void* self), as<CombinedKernel>(self)->remove_current())
 ENTRY(unsigned, CombinedKernel_get_append_subkernel_weights, (void* self), as<CombinedKernel>(self)->append_weights)
 // The batch of every kernel: the combined values already are the weighted sums.
@@ -147,7 +161,8 @@ API void CSharp_CombinedKernel_emulate_compute_batch(void* self, void* k, int n,
 API void* CSharp_CombinedKernel_get_subkernel_weights__SWIG_0(void* self, void* num) {
   return CSharp_Kernel_get_subkernel_weights(self, num);
 }
-ENTRY(void*, CombinedKernel_get_subkernel_weights__SWIG_1, (void* self), buffer(as<CombinedKernel>(self)->subkernel_weights()))
+ENTRY(void*, CombinedKernel_get_subkernel_weights__SWIG_1, (void* self),
+      buffer(as<CombinedKernel>(self)->subkernel_weights()))
 // Replaces each subkernel's values by its matrix on the present features.
 API unsigned CSharp_CombinedKernel_precompute_subkernels(void* self) {
   return guard([&] {

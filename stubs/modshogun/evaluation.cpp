@@ -23,15 +23,24 @@ struct ContingencyTableEvaluation : Evaluation {
   }
   double measure(int m) const {
     switch (m) {
-      case ACCURACY: return (tp + tn) / (tp + fp + tn + fn);
-      case ERROR_RATE: return (fp + fn) / (tp + fp + tn + fn);
-      case BAL: return 0.5 * (fn / (fn + tp) + fp / (fp + tn));
-      case WRACC: return tp / (tp + fn) - fp / (fp + tn);
-      case F1: return 2 * tp / (2 * tp + fp + fn);
-      case CROSS_CORRELATION: return (tp * tn - fp * fn) / std::sqrt((tp + fp) * (tp + fn) * (tn + fp) * (tn + fn));
-      case RECALL: return tp / (tp + fn);
-      case PRECISION: return tp / (tp + fp);
-      case SPECIFICITY: return tn / (tn + fp);
+      case ACCURACY:
+        return (tp + tn) / (tp + fp + tn + fn);
+      case ERROR_RATE:
+        return (fp + fn) / (tp + fp + tn + fn);
+      case BAL:
+        return 0.5 * (fn / (fn + tp) + fp / (fp + tn));
+      case WRACC:
+        return tp / (tp + fn) - fp / (fp + tn);
+      case F1:
+        return 2 * tp / (2 * tp + fp + fn);
+      case CROSS_CORRELATION:
+        return (tp * tn - fp * fn) / std::sqrt((tp + fp) * (tp + fn) * (tn + fp) * (tn + fn));
+      case RECALL:
+        return tp / (tp + fn);
+      case PRECISION:
+        return tp / (tp + fp);
+      case SPECIFICITY:
+        return tn / (tn + fp);
     }
     error("unknown contingency table measure " + std::to_string(m));
   }

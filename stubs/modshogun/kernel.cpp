@@ -136,7 +136,6 @@ struct SqrtDiagKernelNormalizer : KernelNormalizer {
   double normalize_rhs(double v, int j) override { return divide(v, right, j); }
 };
 
-
 // Row i, or column i, of the kernel matrix.
 static Vec line(Kernel* k, int i, bool column) {
   Mat m = k->kernel_matrix();
@@ -160,15 +159,19 @@ API unsigned CSharp_SqrtDiagKernelNormalizer_alloc_and_compute_diag(void* self, 
   });
 }
 ENTRY(unsigned, KernelNormalizer_init, (void* self, void* k), as<KernelNormalizer>(self)->init(as<Kernel>(k, "k")))
-ENTRY(double, KernelNormalizer_normalize, (void* self, double v, int i, int j), as<KernelNormalizer>(self)->normalize(v, i, j))
-ENTRY(double, KernelNormalizer_normalize_lhs, (void* self, double v, int i), as<KernelNormalizer>(self)->normalize_lhs(v, i))
-ENTRY(double, KernelNormalizer_normalize_rhs, (void* self, double v, int j), as<KernelNormalizer>(self)->normalize_rhs(v, j))
+ENTRY(double, KernelNormalizer_normalize, (void* self, double v, int i, int j),
+      as<KernelNormalizer>(self)->normalize(v, i, j))
+ENTRY(double, KernelNormalizer_normalize_lhs, (void* self, double v, int i),
+      as<KernelNormalizer>(self)->normalize_lhs(v, i))
+ENTRY(double, KernelNormalizer_normalize_rhs, (void* self, double v, int j),
+      as<KernelNormalizer>(self)->normalize_rhs(v, j))
 // The parameters are plain members here: there is nothing to register.
 ENTRY(void, KernelNormalizer_register_params, (void* self), void(as<KernelNormalizer>(self)))
 ENTRY(int, KernelNormalizer_get_normalizer_type, (void* self), as<KernelNormalizer>(self)->type)
 ENTRY(void, KernelNormalizer_set_normalizer_type, (void* self, int type), void(as<KernelNormalizer>(self)->type = type))
 
-ENTRY(unsigned, Kernel_init, (void* self, void* l, void* r), as<Kernel>(self)->init(as<Features>(l, "lhs"), as<Features>(r, "rhs")))
+ENTRY(unsigned, Kernel_init, (void* self, void* l, void* r),
+      as<Kernel>(self)->init(as<Features>(l, "lhs"), as<Features>(r, "rhs")))
 ENTRY(double, Kernel_kernel, (void* self, int i, int j), as<Kernel>(self)->kernel(i, j))
 ENTRY(void*, Kernel_get_kernel_matrix, (void* self), buffer(as<Kernel>(self)->kernel_matrix()))
 ENTRY(void*, Kernel_get_kernel_row, (void* self, int i), buffer(line(as<Kernel>(self), i, false)))
@@ -183,13 +186,15 @@ API unsigned CSharp_Kernel_set_normalizer(void* self, void* n) {
 }
 ENTRY(void*, Kernel_get_normalizer, (void* self), (void*)as<Kernel>(self)->normalizer.get())
 ENTRY(unsigned, Kernel_init_normalizer, (void* self), as<Kernel>(self)->normalizer->init(as<Kernel>(self)))
-ENTRY(void, Kernel_save, (void* self, void* f), as<AsciiFile>(f, "writer")->write_matrix(as<Kernel>(self)->kernel_matrix()))
-ENTRY(void, Kernel_load, (void* self, void* f), void(as<Kernel>(self)->custom = as<AsciiFile>(f, "loader")->read_matrix()))
+ENTRY(void, Kernel_save, (void* self, void* f),
+      as<AsciiFile>(f, "writer")->write_matrix(as<Kernel>(self)->kernel_matrix()))
+ENTRY(void, Kernel_load, (void* self, void* f),
+      void(as<Kernel>(self)->custom = as<AsciiFile>(f, "loader")->read_matrix()))
 ENTRY(void*, Kernel_get_lhs, (void* self), (void*)as<Kernel>(self)->lhs.get())
 ENTRY(void*, Kernel_get_rhs, (void* self), (void*)as<Kernel>(self)->rhs.get())
 ENTRY(int, Kernel_get_num_vec_lhs, (void* self), as<Kernel>(self)->num_lhs())
 ENTRY(int, Kernel_get_num_vec_rhs, (void* self), as<Kernel>(self)->num_rhs())
-ENTRY(unsigned, Kernel_has_features, (void* self), as<Kernel>(self)->lhs && as<Kernel>(self)->rhs)
+ENTRY(unsigned, Kernel_has_features, (void* self), as<Kernel>(self)->lhs&& as<Kernel>(self)->rhs)
 ENTRY(unsigned, Kernel_get_lhs_equals_rhs, (void* self), as<Kernel>(self)->lhs.get() == as<Kernel>(self)->rhs.get())
 ENTRY(void, Kernel_remove_lhs_and_rhs, (void* self), (as<Kernel>(self)->remove_lhs(), as<Kernel>(self)->remove_rhs()))
 ENTRY(void, Kernel_remove_lhs, (void* self), as<Kernel>(self)->remove_lhs())
@@ -199,23 +204,27 @@ ENTRY(int, Kernel_get_feature_type, (void* self), as<Kernel>(self)->feature_type
 ENTRY(int, Kernel_get_feature_class, (void* self), as<Kernel>(self)->feature_class())
 ENTRY(void, Kernel_set_cache_size, (void* self, int size), void(as<Kernel>(self)->cache_size = size))
 ENTRY(int, Kernel_get_cache_size, (void* self), as<Kernel>(self)->cache_size)
-ENTRY(void, Kernel_list_kernel, (void* self), message(MSG_INFO,
-               as<Kernel>(self)->name() + " on " + std::to_string(as<Kernel>(self)->num_lhs()) + " x " + std::to_string(as<Kernel>(self)->num_rhs()) + "\n"))
+ENTRY(void, Kernel_list_kernel, (void* self),
+      message(MSG_INFO, as<Kernel>(self)->name() + " on " + std::to_string(as<Kernel>(self)->num_lhs()) + " x " +
+                            std::to_string(as<Kernel>(self)->num_rhs()) + "\n"))
 ENTRY(unsigned, Kernel_has_property, (void* self, int p), (as<Kernel>(self)->properties & p) != 0)
 ENTRY(void, Kernel_clear_normal, (void* self), as<Kernel>(self)->clear_normal())
 ENTRY(void, Kernel_add_to_normal, (void* self, int i, double weight), as<Kernel>(self)->add_to_normal(i, weight))
 ENTRY(int, Kernel_get_optimization_type, (void* self), as<Kernel>(self)->optimization_type)
 ENTRY(void, Kernel_set_optimization_type, (void* self, int t), void(as<Kernel>(self)->optimization_type = t))
 ENTRY(unsigned, Kernel_get_is_initialized, (void* self), as<Kernel>(self)->optimized)
-ENTRY(unsigned, Kernel_init_optimization, (void* self, int n, void* idx, void* weights), as<Kernel>(self)->init_optimization(n, static_cast<int*>(idx), static_cast<double*>(weights)))
+ENTRY(unsigned, Kernel_init_optimization, (void* self, int n, void* idx, void* weights),
+      as<Kernel>(self)->init_optimization(n, static_cast<int*>(idx), static_cast<double*>(weights)))
 ENTRY(unsigned, Kernel_delete_optimization, (void* self), as<Kernel>(self)->delete_optimization())
-ENTRY(unsigned, Kernel_init_optimization_svm, (void* self, void* svm), as<Kernel>(self)->init_optimization(as<SVM>(svm, "svm")))
+ENTRY(unsigned, Kernel_init_optimization_svm, (void* self, void* svm),
+      as<Kernel>(self)->init_optimization(as<SVM>(svm, "svm")))
 ENTRY(double, Kernel_compute_optimized, (void* self, int j), as<Kernel>(self)->compute_optimized(j))
 BATCHES(Kernel)
 ENTRY(double, Kernel_get_combined_kernel_weight, (void* self), as<Kernel>(self)->combined_weight)
 ENTRY(void, Kernel_set_combined_kernel_weight, (void* self, double w), void(as<Kernel>(self)->combined_weight = w))
 ENTRY(int, Kernel_get_num_subkernels, (void* self), as<Kernel>(self)->num_subkernels())
-ENTRY(void, Kernel_compute_by_subkernel, (void* self, int j, void* contrib), as<Kernel>(self)->by_subkernel(j, need(static_cast<double*>(contrib), "subkernel_contrib")))
+ENTRY(void, Kernel_compute_by_subkernel, (void* self, int j, void* contrib),
+      as<Kernel>(self)->by_subkernel(j, need(static_cast<double*>(contrib), "subkernel_contrib")))
 // A pointer to the weights, valid until the next call; *num gets their count.
 API void* CSharp_Kernel_get_subkernel_weights(void* self, void* num) {
   return guard([&] {
@@ -225,8 +234,11 @@ API void* CSharp_Kernel_get_subkernel_weights(void* self, void* num) {
     return (void*)k->weight_cache.data();
   });
 }
-ENTRY(void, Kernel_set_subkernel_weights, (void* self, int n, double* w), as<Kernel>(self)->set_subkernel_weights(n > 0 ? std::vector<double>(need(w, "weights"), w + n) : std::vector<double>()))
+ENTRY(void, Kernel_set_subkernel_weights, (void* self, int n, double* w),
+      as<Kernel>(self)->set_subkernel_weights(n > 0 ? std::vector<double>(need(w, "weights"), w + n)
+                                                    : std::vector<double>()))
 
-ENTRY(unsigned, Distance_init, (void* self, void* l, void* r), as<Distance>(self)->init(as<Features>(l, "lhs"), as<Features>(r, "rhs")))
+ENTRY(unsigned, Distance_init, (void* self, void* l, void* r),
+      as<Distance>(self)->init(as<Features>(l, "lhs"), as<Features>(r, "rhs")))
 ENTRY(double, Distance_distance, (void* self, int i, int j), as<Distance>(self)->distance(i, j))
 ENTRY(void*, Distance_get_distance_matrix, (void* self), buffer(as<Distance>(self)->distance_matrix()))

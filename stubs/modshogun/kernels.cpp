@@ -5,7 +5,7 @@
 #include "kernel_entry.h"
 #include "machine.h"
 
-#define KIND(N, T) \
+#define KIND(N, T)                                 \
   std::string name() const override { return #N; } \
   int kernel_type() const override { return T; }
 
@@ -156,14 +156,21 @@ struct WeightedDegreeRBFKernel : DotKernel {
 
 NEW(LinearKernel__SWIG_0, (), give(new LinearKernel))
 NEW(LinearKernel__SWIG_1, (void* l, void* r), new_kernel_on(new LinearKernel, l, r))
-ENTRY(unsigned, LinearKernel_init_optimization__SWIG_0, (void* self, int n, void* idx, void* alphas), as<LinearKernel>(self)->init_optimization(n, static_cast<int*>(idx), static_cast<double*>(alphas)))
-ENTRY(unsigned, LinearKernel_init_optimization__SWIG_1, (void* self, void* km), as<LinearKernel>(self)->init_optimization(as<KernelMachine>(km, "km")))
+ENTRY(unsigned, LinearKernel_init_optimization__SWIG_0, (void* self, int n, void* idx, void* alphas),
+      as<LinearKernel>(self)->init_optimization(n, static_cast<int*>(idx), static_cast<double*>(alphas)))
+ENTRY(unsigned, LinearKernel_init_optimization__SWIG_1, (void* self, void* km),
+      as<LinearKernel>(self)->init_optimization(as<KernelMachine>(km, "km")))
 // The normal itself, valid while the kernel keeps it; *len gets its length.
-ENTRY(void*, LinearKernel_get_normal, (void* self, void* len), (*need(static_cast<int*>(len), "len") = as<LinearKernel>(self)->w.size(), (void*)as<LinearKernel>(self)->w.data()))
+ENTRY(void*, LinearKernel_get_normal, (void* self, void* len),
+      (*need(static_cast<int*>(len), "len") = as<LinearKernel>(self)->w.size(),
+       (void*)as<LinearKernel>(self)->w.data()))
 // *dst_w gets a new copy of the normal, *dst_dims its length.
-ENTRY(void, LinearKernel_get_w, (void* self, void* dst_w, void* dst_dims), void((need(dst_w, "dst_w"), *need(static_cast<int*>(dst_dims), "dst_dims") = as<LinearKernel>(self)->w.size(),
-             *static_cast<double**>(dst_w) = copy_out(as<LinearKernel>(self)->w))))
-ENTRY(void, LinearKernel_set_w, (void* self, void* src_w, int dim), void((as<LinearKernel>(self)->w = from_array(need(static_cast<double*>(src_w), "src_w"), dim), as<LinearKernel>(self)->optimized = true)))
+ENTRY(void, LinearKernel_get_w, (void* self, void* dst_w, void* dst_dims),
+      void((need(dst_w, "dst_w"), *need(static_cast<int*>(dst_dims), "dst_dims") = as<LinearKernel>(self)->w.size(),
+            *static_cast<double**>(dst_w) = copy_out(as<LinearKernel>(self)->w))))
+ENTRY(void, LinearKernel_set_w, (void* self, void* src_w, int dim),
+      void((as<LinearKernel>(self)->w = from_array(need(static_cast<double*>(src_w), "src_w"), dim),
+            as<LinearKernel>(self)->optimized = true)))
 
 NEW(PolyKernel__SWIG_0, (), give(new PolyKernel(2, true)))
 NEW(PolyKernel__SWIG_1, (void* l, void* r, int d, unsigned inhom, int size),
@@ -178,16 +185,19 @@ NEW(ConstKernel__SWIG_1, (double c), give(new ConstKernel(c)))
 NEW(ConstKernel__SWIG_2, (void* l, void* r, double c), new_kernel_on(new ConstKernel(c), l, r))
 
 // The three constructors of a kernel on a distance with parameter p.
-#define ON_DISTANCE(K) \
-  NEW(K##__SWIG_0, (), give(new K(1, nullptr))) \
+#define ON_DISTANCE(K)                                                                                 \
+  NEW(K##__SWIG_0, (), give(new K(1, nullptr)))                                                        \
   NEW(K##__SWIG_1, (int size, double p, void* d), new_kernel(new K(p, as<Distance>(d, "dist")), size)) \
   NEW(K##__SWIG_2, (void* l, void* r, double p, void* d), new_kernel_on(new K(p, as<Distance>(d, "dist")), l, r))
 ON_DISTANCE(WaveKernel)
 ON_DISTANCE(SphericalKernel)
 ON_DISTANCE(MultiquadricKernel)
-ENTRY(unsigned, SphericalKernel_init__SWIG_0, (void* self, void* l, void* r), as<SphericalKernel>(self)->init(as<Features>(l, "l"), as<Features>(r, "r")))
+ENTRY(unsigned, SphericalKernel_init__SWIG_0, (void* self, void* l, void* r),
+      as<SphericalKernel>(self)->init(as<Features>(l, "l"), as<Features>(r, "r")))
 // Hands the kernel's present features to its distance again.
-ENTRY(void, SphericalKernel_init__SWIG_1, (void* self), void(as<SphericalKernel>(self)->lhs && as<SphericalKernel>(self)->rhs && as<SphericalKernel>(self)->init(as<SphericalKernel>(self)->lhs.get(), as<SphericalKernel>(self)->rhs.get())))
+ENTRY(void, SphericalKernel_init__SWIG_1, (void* self),
+      void(as<SphericalKernel>(self)->lhs&& as<SphericalKernel>(self)->rhs&& as<SphericalKernel>(self)->init(
+          as<SphericalKernel>(self)->lhs.get(), as<SphericalKernel>(self)->rhs.get())))
 ENTRY(void, SphericalKernel_set_sigma, (void* self, double s), void(as<SphericalKernel>(self)->p = s))
 ENTRY(double, SphericalKernel_get_sigma, (void* self), as<SphericalKernel>(self)->p)
 ENTRY(double, MultiquadricKernel_get_coef, (void* self), as<MultiquadricKernel>(self)->p)
@@ -195,7 +205,8 @@ ENTRY(void, MultiquadricKernel_set_coef, (void* self, double c), void(as<Multiqu
 
 NEW(AUCKernel__SWIG_0, (), give(new AUCKernel))
 NEW(AUCKernel__SWIG_1, (int size, void* k), new_kernel(new AUCKernel(as<Kernel>(k, "subkernel")), size))
-ENTRY(void*, AUCKernel_setup_auc_maximization, (void* self, void* labels), give(as<AUCKernel>(self)->setup(as<Labels>(labels, "labels"))))
+ENTRY(void*, AUCKernel_setup_auc_maximization, (void* self, void* labels),
+      give(as<AUCKernel>(self)->setup(as<Labels>(labels, "labels"))))
 
 using WD = WeightedDegreeRBFKernel;
 NEW(WeightedDegreeRBFKernel__SWIG_0, (), give(new WD(1, 1, 1)))

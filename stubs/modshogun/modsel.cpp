@@ -169,8 +169,8 @@ struct StratifiedCrossValidationSplitting : SplittingStrategy {
     int next = 0;
     for (auto& [label, members] : classes) {
       if (int(members.size()) < n)
-        error("class " + num(label) + " has " + std::to_string(members.size()) + " vectors for " +
-              std::to_string(n) + " subsets");
+        error("class " + num(label) + " has " + std::to_string(members.size()) + " vectors for " + std::to_string(n) +
+              " subsets");
       std::shuffle(members.begin(), members.end(), rng());
       for (int i : members) folds[next++ % n].push_back(i);
     }
@@ -236,122 +236,146 @@ struct GridSearchModelSelection : ModelSelectionBase {
     for (auto& c : combos) {
       c->apply(validation->machine.get());
       double score = validation->evaluate();
-      if (!best || std::isnan(best_score) || (up ? score > best_score : score < best_score)) best = c, best_score = score;
+      if (!best || std::isnan(best_score) || (up ? score > best_score : score < best_score))
+        best = c, best_score = score;
     }
     if (!best) error("no parameter combinations to select from");
     return best;
   }
 };
 
-#define MSP as<ModelSelectionParameters>(self)
-#define SELF as<PC>(self)
-
 ENTRY(void*, new_ModelSelectionParameters__SWIG_0, (), give(new ModelSelectionParameters))
-ENTRY(void*, new_ModelSelectionParameters__SWIG_1, (const char* node_name), [&] {
-  auto* p = new ModelSelectionParameters;
-  p->node_name = need(node_name, "node_name");
-  p->parameter = true;
-  return give(p);
-}())
-ENTRY(void*, new_ModelSelectionParameters__SWIG_2, (const char* node_name, void* sgobject), [&] {
-  Object* o = as<Object>(sgobject, "sgobject");
-  auto* p = new ModelSelectionParameters;
-  p->node_name = need(node_name, "node_name");
-  p->object.reset(o);
-  return give(p);
-}())
-METHOD(void, ModelSelectionParameters_append_child, MSP->append(as<ModelSelectionParameters>(child, "child")),
-       void* child)
-METHOD(void, ModelSelectionParameters_build_values__SWIG_0, MSP->build(lo, hi, type, step, base, false), double lo,
-       double hi, int type, double step, double base)
-METHOD(void, ModelSelectionParameters_build_values__SWIG_1, MSP->build(lo, hi, type, step, 2, false), double lo,
-       double hi, int type, double step)
-METHOD(void, ModelSelectionParameters_build_values__SWIG_2, MSP->build(lo, hi, type, 1, 2, false), double lo,
-       double hi, int type)
-METHOD(void, ModelSelectionParameters_build_values__SWIG_3, MSP->build(lo, hi, type, step, base, true), int lo,
-       int hi, int type, int step, int base)
-METHOD(void, ModelSelectionParameters_build_values__SWIG_4, MSP->build(lo, hi, type, step, 2, true), int lo, int hi,
-       int type, int step)
-METHOD(void, ModelSelectionParameters_build_values__SWIG_5, MSP->build(lo, hi, type, 1, 2, true), int lo, int hi,
-       int type)
-METHOD(void*, ModelSelectionParameters_get_combinations, [&] {
-  auto* a = new DynamicParameterCombinationArray;
-  Hold<Object> hold(a);
-  a->items = MSP->combinations();
-  return give(a);
-}())
-METHOD(void, ModelSelectionParameters_print_tree__SWIG_0, MSP->print(prefix_num), int prefix_num)
-METHOD(void, ModelSelectionParameters_print_tree__SWIG_1, MSP->print(0))
+API void* CSharp_new_ModelSelectionParameters__SWIG_1(const char* node_name) {
+  return guard([&] {
+    auto* p = new ModelSelectionParameters;
+    p->node_name = need(node_name, "node_name");
+    p->parameter = true;
+    return give(p);
+  });
+}
+API void* CSharp_new_ModelSelectionParameters__SWIG_2(const char* node_name, void* sgobject) {
+  return guard([&] {
+    Object* o = as<Object>(sgobject, "sgobject");
+    auto* p = new ModelSelectionParameters;
+    p->node_name = need(node_name, "node_name");
+    p->object.reset(o);
+    return give(p);
+  });
+}
+ENTRY(void, ModelSelectionParameters_append_child, (void* self, void* child),
+      as<ModelSelectionParameters>(self)->append(as<ModelSelectionParameters>(child, "child")))
+ENTRY(void, ModelSelectionParameters_build_values__SWIG_0,
+      (void* self, double lo, double hi, int type, double step, double base),
+      as<ModelSelectionParameters>(self)->build(lo, hi, type, step, base, false))
+ENTRY(void, ModelSelectionParameters_build_values__SWIG_1, (void* self, double lo, double hi, int type, double step),
+      as<ModelSelectionParameters>(self)->build(lo, hi, type, step, 2, false))
+ENTRY(void, ModelSelectionParameters_build_values__SWIG_2, (void* self, double lo, double hi, int type),
+      as<ModelSelectionParameters>(self)->build(lo, hi, type, 1, 2, false))
+ENTRY(void, ModelSelectionParameters_build_values__SWIG_3, (void* self, int lo, int hi, int type, int step, int base),
+      as<ModelSelectionParameters>(self)->build(lo, hi, type, step, base, true))
+ENTRY(void, ModelSelectionParameters_build_values__SWIG_4, (void* self, int lo, int hi, int type, int step),
+      as<ModelSelectionParameters>(self)->build(lo, hi, type, step, 2, true))
+ENTRY(void, ModelSelectionParameters_build_values__SWIG_5, (void* self, int lo, int hi, int type),
+      as<ModelSelectionParameters>(self)->build(lo, hi, type, 1, 2, true))
+API void* CSharp_ModelSelectionParameters_get_combinations(void* self) {
+  return guard([&] {
+    auto* a = new DynamicParameterCombinationArray;
+    Hold<Object> hold(a);
+    a->items = as<ModelSelectionParameters>(self)->combinations();
+    return give(a);
+  });
+}
+ENTRY(void, ModelSelectionParameters_print_tree__SWIG_0, (void* self, int prefix_num),
+      as<ModelSelectionParameters>(self)->print(prefix_num))
+ENTRY(void, ModelSelectionParameters_print_tree__SWIG_1, (void* self), as<ModelSelectionParameters>(self)->print(0))
 
 ENTRY(void*, new_ParameterCombination__SWIG_0, (), give(new PC))
-ENTRY(void*, new_ParameterCombination__SWIG_1, (void* param), [&] {
-  auto* c = new PC;
-  c->param = *need(static_cast<Parameter*>(param), "param");
-  return give(c);
-}())
-METHOD(void, ParameterCombination_print_tree__SWIG_0, SELF->print(prefix_num), int prefix_num)
-METHOD(void, ParameterCombination_print_tree__SWIG_1, SELF->print(0))
-METHOD(void, ParameterCombination_append_child, void(SELF->children.emplace_back(as<PC>(child, "child"))), void* child)
-METHOD(unsigned, ParameterCombination_has_children, unsigned(!SELF->children.empty()))
-METHOD(void*, ParameterCombination_copy_tree, give(SELF->copy()))
-METHOD(void, ParameterCombination_apply_to_machine, SELF->apply(as<Machine>(machine, "machine")), void* machine)
-METHOD(void, ParameterCombination_apply_to_modsel_parameter,
-       SELF->collect(*need(static_cast<Parameter*>(parameter), "parameter")), void* parameter)
+API void* CSharp_new_ParameterCombination__SWIG_1(void* param) {
+  return guard([&] {
+    auto* c = new PC;
+    c->param = *need(static_cast<Parameter*>(param), "param");
+    return give(c);
+  });
+}
+ENTRY(void, ParameterCombination_print_tree__SWIG_0, (void* self, int prefix_num), as<PC>(self)->print(prefix_num))
+ENTRY(void, ParameterCombination_print_tree__SWIG_1, (void* self), as<PC>(self)->print(0))
+ENTRY(void, ParameterCombination_append_child, (void* self, void* child),
+      void(as<PC>(self)->children.emplace_back(as<PC>(child, "child"))))
+ENTRY(unsigned, ParameterCombination_has_children, (void* self), unsigned(!as<PC>(self)->children.empty()))
+ENTRY(void*, ParameterCombination_copy_tree, (void* self), give(as<PC>(self)->copy()))
+ENTRY(void, ParameterCombination_apply_to_machine, (void* self, void* machine),
+      as<PC>(self)->apply(as<Machine>(machine, "machine")))
+ENTRY(void, ParameterCombination_apply_to_modsel_parameter, (void* self, void* parameter),
+      as<PC>(self)->collect(*need(static_cast<Parameter*>(parameter), "parameter")))
 
 // sets: the sets of combinations to choose from (std::vector<Combos>*); a new combination array.
-ENTRY(void*, ParameterCombination_leaf_sets_multiplication, (void* sets, void* new_root), [&] {
-  auto* s = need(static_cast<std::vector<Combos>*>(sets), "sets");
-  auto* a = new DynamicParameterCombinationArray;
-  Hold<Object> hold(a);
-  a->items = multiply(*s, *as<PC>(new_root, "new_root"));
-  return give(a);
-}())
+API void* CSharp_ParameterCombination_leaf_sets_multiplication(void* sets, void* new_root) {
+  return guard([&] {
+    auto* s = need(static_cast<std::vector<Combos>*>(sets), "sets");
+    auto* a = new DynamicParameterCombinationArray;
+    Hold<Object> hold(a);
+    a->items = multiply(*s, *as<PC>(new_root, "new_root"));
+    return give(a);
+  });
+}
 // Two sets of Parameter*: a new set of every pair merged (the second's values win).
-ENTRY(void*, ParameterCombination_parameter_set_multiplication, (void* set_1, void* set_2), [&] {
-  auto* a = need(static_cast<std::vector<Parameter*>*>(set_1), "set_1");
-  auto* b = need(static_cast<std::vector<Parameter*>*>(set_2), "set_2");
-  auto* out = new std::vector<Parameter*>;
-  for (Parameter* p : *a)
-    for (Parameter* q : *b) {
-      out->push_back(new Parameter(*need(p, "set_1 element")));
-      for (auto& kv : *need(q, "set_2 element")) (*out->back())[kv.first] = kv.second;
-    }
-  return static_cast<void*>(out);
-}())
+API void* CSharp_ParameterCombination_parameter_set_multiplication(void* set_1, void* set_2) {
+  return guard([&] {
+    auto* a = need(static_cast<std::vector<Parameter*>*>(set_1), "set_1");
+    auto* b = need(static_cast<std::vector<Parameter*>*>(set_2), "set_2");
+    auto* out = new std::vector<Parameter*>;
+    for (Parameter* p : *a)
+      for (Parameter* q : *b) {
+        out->push_back(new Parameter(*need(p, "set_1 element")));
+        for (auto& kv : *need(q, "set_2 element")) (*out->back())[kv.first] = kv.second;
+      }
+    return static_cast<void*>(out);
+  });
+}
 
-METHOD(int, DynamicParameterCombinationArray_get_num_elements,
-       int(as<DynamicParameterCombinationArray>(self)->items.size()))
-METHOD(void*, DynamicParameterCombinationArray_get_element, [&] {
-  auto& items = as<DynamicParameterCombinationArray>(self)->items;
-  check_index(index, items.size(), "element");
-  return static_cast<void*>(items[index].get());
-}(), int index)
+ENTRY(int, DynamicParameterCombinationArray_get_num_elements, (void* self),
+      int(as<DynamicParameterCombinationArray>(self)->items.size()))
+API void* CSharp_DynamicParameterCombinationArray_get_element(void* self, int index) {
+  return guard([&] {
+    auto& items = as<DynamicParameterCombinationArray>(self)->items;
+    check_index(index, items.size(), "element");
+    return static_cast<void*>(items[index].get());
+  });
+}
 
-METHOD(void*, SplittingStrategy_generate_subset_indices, buffer(as<SplittingStrategy>(self)->fold(i)), int i)
-METHOD(void*, SplittingStrategy_generate_subset_inverse, buffer(as<SplittingStrategy>(self)->rest(i)), int i)
-METHOD(int, SplittingStrategy_get_num_subsets, int(as<SplittingStrategy>(self)->folds.size()))
+ENTRY(void*, SplittingStrategy_generate_subset_indices, (void* self, int i),
+      buffer(as<SplittingStrategy>(self)->fold(i)))
+ENTRY(void*, SplittingStrategy_generate_subset_inverse, (void* self, int i),
+      buffer(as<SplittingStrategy>(self)->rest(i)))
+ENTRY(int, SplittingStrategy_get_num_subsets, (void* self), int(as<SplittingStrategy>(self)->folds.size()))
 ENTRY(void*, new_StratifiedCrossValidationSplitting__SWIG_0, (), give(new StratifiedCrossValidationSplitting))
 ENTRY(void*, new_StratifiedCrossValidationSplitting__SWIG_1, (void* labels, int num_subsets),
       give(new StratifiedCrossValidationSplitting(as<Labels>(labels, "labels"), num_subsets)))
 
-ENTRY(void*, new_CrossValidation, (void* m, void* f, void* l, void* s, void* e), [&] {
-  auto* cv = new CrossValidation;
-  Hold<Object> hold(cv);
-  cv->machine.reset(as<Machine>(m, "machine"));
-  cv->features.reset(as<Features>(f, "features"));
-  cv->labels.reset(as<Labels>(l, "labels"));
-  cv->splitting.reset(as<SplittingStrategy>(s, "splitting_strategy"));
-  cv->evaluation.reset(as<Evaluation>(e, "evaluation_criterion"));
-  return give(cv);
-}())
-ENTRY(void*, new_GridSearchModelSelection, (void* p, void* cv), [&] {
-  auto* g = new GridSearchModelSelection;
-  Hold<Object> hold(g);
-  g->parameters.reset(as<ModelSelectionParameters>(p, "model_parameters"));
-  g->validation.reset(as<CrossValidation>(cv, "machine_eval"));
-  return give(g);
-}())
-METHOD(void*, ModelSelectionBase_select_model, [&] {
-  Hold<PC> best = as<ModelSelectionBase>(self)->select();
-  return give(best.get());
-}())
+API void* CSharp_new_CrossValidation(void* m, void* f, void* l, void* s, void* e) {
+  return guard([&] {
+    auto* cv = new CrossValidation;
+    Hold<Object> hold(cv);
+    cv->machine.reset(as<Machine>(m, "machine"));
+    cv->features.reset(as<Features>(f, "features"));
+    cv->labels.reset(as<Labels>(l, "labels"));
+    cv->splitting.reset(as<SplittingStrategy>(s, "splitting_strategy"));
+    cv->evaluation.reset(as<Evaluation>(e, "evaluation_criterion"));
+    return give(cv);
+  });
+}
+API void* CSharp_new_GridSearchModelSelection(void* p, void* cv) {
+  return guard([&] {
+    auto* g = new GridSearchModelSelection;
+    Hold<Object> hold(g);
+    g->parameters.reset(as<ModelSelectionParameters>(p, "model_parameters"));
+    g->validation.reset(as<CrossValidation>(cv, "machine_eval"));
+    return give(g);
+  });
+}
+API void* CSharp_ModelSelectionBase_select_model(void* self) {
+  return guard([&] {
+    Hold<PC> best = as<ModelSelectionBase>(self)->select();
+    return give(best.get());
+  });
+}
