@@ -32,6 +32,7 @@ public class StartUpTests {
     Assert.True(loaded.load_serializable(new SerializableAsciiFile(path, 'r')));
     Assert.Equal(3, loaded.get_num_threads());
     Assert.Equal(Environment.ProcessorCount, loaded.get_num_cpus());
+    System.IO.File.Delete(path);
   }
 
   [Fact]
