@@ -79,7 +79,8 @@ public class DimensionReductionTests {
   [Fact]
   public void ScalingRecoversTheSpacingOfPointsOnALineWithOrWithoutLandmarks() {
     var mds = new MultidimensionalScaling();
-    AssertSpacing(mds.embed(Line()).get_feature_matrix());
+    var line = Line();
+    AssertSpacing(mds.embed_distance(new MinkowskiMetric(line, line, 2)).get_feature_matrix());
     Assert.Equal(66, mds.get_eigenvalues()[0], 9);
     mds.set_landmark(true);
     mds.set_landmark_number(3);

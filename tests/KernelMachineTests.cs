@@ -38,13 +38,16 @@ public class KernelMachineTests {
   public void KrrReproducesALinearFunction() {
     // The kernel's right side holds the points to predict; training uses its left side only.
     var train = Points(1, 0, 0, 1, 1, 1, 2, -1, -1, 3);
-    var krr = new KRR(1, new LinearKernel(train, Points(4, 1, -2, 5)), new Labels(new double[] { 2, -3, -1, 7, -11 }));
+    var kernel = new LinearKernel(train, Points(4, 1, -2, 5));
+    var krr = new KRR(1, kernel, new Labels(new double[] { 2, -3, -1, 7, -11 }));
     krr.set_tau(1e-9);
     Assert.True(krr.train());
     double[] predicted = krr.apply().get_labels();
     Assert.Equal(5, predicted[0], 6);
     Assert.Equal(-19, predicted[1], 6);
     Assert.Equal(predicted[1], krr.apply(1), 12);
+    Assert.True(kernel.init_optimization(krr));
+    Assert.Equal(predicted[0], kernel.compute_optimized(0), 6);
     Assert.Equal(-1, krr.apply(Points(1, 1)).get_labels()[0], 6);
   }
 
