@@ -10,13 +10,6 @@
 #include "kernel.h"
 
 namespace {
-Mat matrix_of(Features* f) {
-  auto* d = as<DotFeatures>(f, "features");
-  Mat x(d->dim(), d->num_vectors());
-  for (int i = 0; i < x.cols(); i++) x.col(i) = d->vector(i);
-  return x;
-}
-
 struct Euclidean : Distance {
   double compute(int i, int j) override {
     auto* l = static_cast<DotFeatures*>(lhs.get());
@@ -96,7 +89,7 @@ struct LocallyLinearEmbedding : EmbeddingConverter {
   std::string name() const override { return "LocallyLinearEmbedding"; }
 
   virtual Mat gram(Features* f) {
-    Mat x = matrix_of(f);
+    Mat x = as<DotFeatures>(f, "features")->dense();
     return x.transpose() * x;
   }
 
@@ -152,7 +145,7 @@ struct LocallyLinearEmbedding : EmbeddingConverter {
   // The linear form: the projection of the centred vectors that keeps the alignment smallest.
   Mat project(Features* f) {
     check_features(f);
-    Mat x = matrix_of(f);
+    Mat x = as<DotFeatures>(f, "features")->dense();
     x.colwise() -= x.rowwise().mean();
     Mat a = x * alignment(x.transpose() * x) * x.transpose(), b = x * x.transpose();
     b.diagonal().array() += 1e-9 * (1 + b.trace());

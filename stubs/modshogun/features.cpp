@@ -27,12 +27,13 @@ Mat AsciiFile::read_matrix() const {
   return m;
 }
 
-Mat RealFeatures::features() const {
-  if (!subset_active) return matrix;
-  Mat m(matrix.rows(), num_vectors());
+Mat DotFeatures::dense() const {
+  Mat m(dim(), num_vectors());
   for (int i = 0; i < m.cols(); i++) m.col(i) = vector(i);
   return m;
 }
+
+Mat RealFeatures::features() const { return subset_active ? dense() : matrix; }
 
 Features* RealFeatures::select(const std::vector<int>& indices) const {
   Mat m(matrix.rows(), indices.size());

@@ -101,6 +101,7 @@ struct DotFeatures : Features {
   virtual Vec vector(int i) const = 0;
   virtual double dot(int i, const Vec& w) const { return vector(i).dot(w); }
   double dot(int i, const DotFeatures& other, int j) const { return vector(i).dot(other.vector(j)); }
+  Mat dense() const;  // every vector through the subset, one per column
 };
 
 struct RealFeatures : DotFeatures {

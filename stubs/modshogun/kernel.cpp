@@ -16,11 +16,17 @@ bool Kernel::init(Features* l, Features* r) {
 }
 
 double Kernel::kernel(int i, int j) {
-  bool own = custom.size();
-  if (!own && (!lhs || !rhs)) error(name() + " has no features");
-  check_index(i, own ? custom.rows() : num_lhs(), "left vector");
-  check_index(j, own ? custom.cols() : num_rhs(), "right vector");
-  return own ? custom(i, j) : normalizer->normalize(compute(i, j), i, j);
+  if (!custom.size()) return normalizer->normalize(checked(i, j), i, j);
+  check_index(i, custom.rows(), "left vector");
+  check_index(j, custom.cols(), "right vector");
+  return custom(i, j);
+}
+
+double Kernel::checked(int i, int j) {
+  if (!lhs || !rhs) error(name() + " has no features");
+  check_index(i, num_lhs(), "left vector");
+  check_index(j, num_rhs(), "right vector");
+  return compute(i, j);
 }
 
 Mat Kernel::kernel_matrix() {

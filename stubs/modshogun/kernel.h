@@ -44,6 +44,7 @@ struct Kernel : Object {
   int num_lhs() const { return lhs ? lhs->num_vectors() : 0; }
   int num_rhs() const { return rhs ? rhs->num_vectors() : 0; }
   double kernel(int i, int j);
+  double checked(int i, int j);  // the value before normalization, with the indices checked
   Mat kernel_matrix();
 
   // The normal: sum of weight times kernel over the left vectors added to it.
@@ -94,3 +95,11 @@ struct SimpleRealDistance : Distance {
   Vec left(int i) const { return static_cast<RealFeatures*>(lhs.get())->vector(i); }
   Vec right(int j) const { return static_cast<RealFeatures*>(rhs.get())->vector(j); }
 };
+
+// A new kernel or distance for the caller, initialized on l and r first (and freed when that fails).
+template <class T>
+void* new_on(T* o, void* l, void* r) {
+  Hold<T> hold(o);
+  o->init(as<Features>(l, "l"), as<Features>(r, "r"));
+  return give(o);
+}

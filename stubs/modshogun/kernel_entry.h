@@ -9,13 +9,6 @@
         as<Kernel>(self)->compute_batch(n, (int*)v, (double*)t, m, (int*)i, (double*)a, factor))
 #define BATCHES(cls) BATCH(cls, 0, f, , double f) BATCH(cls, 1, 1)
 
-// A new object for the caller, initialized on l and r first (and freed when that fails).
-template <class T>
-void* new_on(T* o, void* l, void* r) {
-  Hold<T> hold(o);
-  o->init(as<Features>(l, "l"), as<Features>(r, "r"));
-  return give(o);
-}
 inline void* new_kernel(Kernel* k, int cache_size) { return k->cache_size = cache_size, give(k); }
 inline void* new_kernel_on(Kernel* k, void* l, void* r, int size = 10) {
   return new_on((k->cache_size = size, k), l, r);

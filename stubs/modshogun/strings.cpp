@@ -237,7 +237,7 @@ CommWordStringKernel* cw(void* self) { return as<CommWordStringKernel>(self); }
 }  // namespace
 
 ENTRY(void*, new_LinearStringKernel__SWIG_0, (), give(new LinearStringKernel))
-ENTRY(void*, new_LinearStringKernel__SWIG_1, (void* l, void* r), on(new LinearStringKernel, l, r))
+ENTRY(void*, new_LinearStringKernel__SWIG_1, (void* l, void* r), new_on(new LinearStringKernel, l, r))
 ENTRY(void*, new_OligoStringKernel__SWIG_0, (), give(new OligoStringKernel(10, 3, 1)))
 ENTRY(void*, new_OligoStringKernel__SWIG_1, (int size, int k, double w), give(new OligoStringKernel(size, k, w)))
 ENTRY(double, OligoStringKernel_compute, (void* self, int x, int y), as<OligoStringKernel>(self)->checked(x, y))
@@ -247,7 +247,7 @@ ENTRY(void*, new_SpectrumMismatchRBFKernel__SWIG_1, (int size, void* AA, int nr,
       give(spectrum(size, AA, nr, nc, d, mm, w)))
 ENTRY(void*, new_SpectrumMismatchRBFKernel__SWIG_2,
       (void* l, void* r, int size, void* AA, int nr, int nc, int d, int mm, double w),
-      on(spectrum(size, AA, nr, nc, d, mm, w), l, r))
+      new_on(spectrum(size, AA, nr, nc, d, mm, w), l, r))
 ENTRY(unsigned, SpectrumMismatchRBFKernel_set_max_mismatch, (void* self, int max),
       max >= 0 && (smk(self)->max_mismatch = max, true))
 ENTRY(int, SpectrumMismatchRBFKernel_get_max_mismatch, (void* self), smk(self)->max_mismatch)
@@ -265,10 +265,10 @@ ENTRY(unsigned, SpectrumMismatchRBFKernel_set_AA_matrix__SWIG_3, (void* self),
 ENTRY(void*, new_CommWordStringKernel__SWIG_0, (), give(new CommWordStringKernel(10, false)))
 ENTRY(void*, new_CommWordStringKernel__SWIG_1, (int size, unsigned sign), give(new CommWordStringKernel(size, sign)))
 ENTRY(void*, new_CommWordStringKernel__SWIG_2, (void* l, void* r, unsigned sign, int size),
-      on(new CommWordStringKernel(size, sign), l, r))
+      new_on(new CommWordStringKernel(size, sign), l, r))
 ENTRY(void*, new_CommWordStringKernel__SWIG_3, (void* l, void* r, unsigned sign),
-      on(new CommWordStringKernel(10, sign), l, r))
-ENTRY(void*, new_CommWordStringKernel__SWIG_4, (void* l, void* r), on(new CommWordStringKernel(10, false), l, r))
+      new_on(new CommWordStringKernel(10, sign), l, r))
+ENTRY(void*, new_CommWordStringKernel__SWIG_4, (void* l, void* r), new_on(new CommWordStringKernel(10, false), l, r))
 ENTRY(unsigned, CommWordStringKernel_init_dictionary, (void* self, int size),
       size >= 0 && (cw(self)->dict.assign(size, 0), true))
 ENTRY(void, CommWordStringKernel_get_dictionary, (void* self, void* dsize, void* dweights),

@@ -407,7 +407,7 @@ ENTRY(void*, new_WeightedDegreeStringKernel__SWIG_0, (), give(new WDKernel(1)))
 ENTRY(void*, new_WeightedDegreeStringKernel__SWIG_1, (int degree, int type), typed(degree, type))
 ENTRY(void*, new_WeightedDegreeStringKernel__SWIG_2, (int degree), give(new WDKernel(degree)))
 ENTRY(void*, new_WeightedDegreeStringKernel__SWIG_3, (void* w, int degree), weighted(doubles(w), degree))
-ENTRY(void*, new_WeightedDegreeStringKernel__SWIG_4, (void* l, void* r, int degree), on(new WDKernel(degree), l, r))
+ENTRY(void*, new_WeightedDegreeStringKernel__SWIG_4, (void* l, void* r, int degree), new_on(new WDKernel(degree), l, r))
 WDS(int, get_type, (void* self), wd(self)->type)
 WDS(unsigned, init_optimization__SWIG_1, (void* self, int n, void* idx, void* alphas, int tree),
     wd(self)->init_trees(n, ints(idx), doubles(alphas), tree, false))
@@ -441,7 +441,7 @@ ENTRY(void*, new_WeightedDegreePositionStringKernel__SWIG_5,
       (int size, void* w, int degree, int mm, void* shift, int len),
       positional(size, need(doubles(w), "weights"), degree, mm, need(ints(shift), "shift"), len, 1))
 ENTRY(void*, new_WeightedDegreePositionStringKernel__SWIG_6, (void* l, void* r, int degree),
-      on(new WDPositionKernel(degree), l, r))
+      new_on(new WDPositionKernel(degree), l, r))
 WDP(unsigned, init_optimization__SWIG_1, (void* self, int n, void* idx, void* alphas, int tree, int upto),
     wd(self)->init_trees(n, ints(idx), doubles(alphas), tree, upto))
 WDP(unsigned, init_optimization__SWIG_2, (void* self, int n, void* idx, void* alphas, int tree),

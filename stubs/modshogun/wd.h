@@ -8,14 +8,6 @@
 inline int* ints(void* p) { return static_cast<int*>(p); }
 inline double* doubles(void* p) { return static_cast<double*>(p); }
 
-// The new kernel k, given to the caller after it takes both feature sets.
-template <class K>
-void* on(K* k, void* l, void* r) {
-  Hold<K> hold(k);
-  k->init(as<Features>(l, "l"), as<Features>(r, "r"));
-  return give(k);
-}
-
 // A kernel on two string feature sets of symbol type T.
 template <class T>
 struct StringKernel : Kernel {
@@ -29,13 +21,6 @@ struct StringKernel : Kernel {
   StringFeatures<T>* left_set() const { return static_cast<StringFeatures<T>*>(lhs.get()); }
   const std::vector<T>& left(int i) const { return left_set()->string(i); }
   const std::vector<T>& right(int j) const { return static_cast<StringFeatures<T>*>(rhs.get())->string(j); }
-  // The raw value with the indices checked.
-  double checked(int i, int j) {
-    if (!lhs || !rhs) error(name() + " has no features");
-    check_index(i, num_lhs(), "left vector");
-    check_index(j, num_rhs(), "right vector");
-    return compute(i, j);
-  }
 };
 
 using StringCharKernel = StringKernel<char>;

@@ -161,10 +161,7 @@ API void* CSharp_WordFeatures_get_transposed(void* self) {
 API void CSharp_WordFeatures_obtain_from_dot(void* self, void* df) {
   guard([&] {
     auto* w = self_of(self);
-    auto* d = as<DotFeatures>(df, "df");
-    Words m(d->dim(), d->num_vectors());
-    for (int i = 0; i < m.cols(); i++) m.col(i) = d->vector(i).unaryExpr(&word);
-    w->set(m);
+    w->set(as<DotFeatures>(df, "df")->dense().unaryExpr(&word));
   });
 }
 
