@@ -3,11 +3,7 @@ using System.Linq;
 using Xunit;
 
 public class HmmTests {
-  internal static StringWordFeatures Words(params string[] s) {
-    var w = new StringWordFeatures(EAlphabet.DNA);
-    Assert.True(w.obtain_from_char(new StringCharFeatures(s, EAlphabet.DNA), 0, 1, 0, false));
-    return w;
-  }
+  internal static StringWordFeatures Words(params string[] s) => StringKernelTests.Words(s, 1);
 
   static readonly string[] Pos = { "AACAGAATAA", "ACAAAGAAAT", "AAATAACAAA", "GAAAACAAAA" };
   static readonly string[] Neg = { "TTGTCTTTTT", "TTTGTTCTTA", "CTTTTTGTTT", "TTATTTTGTT" };

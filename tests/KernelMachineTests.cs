@@ -3,7 +3,7 @@ using Xunit;
 
 public class KernelMachineTests {
   // Vectors are the columns: each point (x, y) of the list becomes one column.
-  static RealFeatures Points(params double[] xy) {
+  internal static RealFeatures Points(params double[] xy) {
     var m = new double[2, xy.Length / 2];
     for (int i = 0; i < xy.Length / 2; i++) { m[0, i] = xy[2 * i]; m[1, i] = xy[2 * i + 1]; }
     return new RealFeatures(m);

@@ -9,11 +9,11 @@ public class KernelTests {
   static RealFeatures Points() => new RealFeatures(new double[,] { { 1, 0, 2 }, { 0, 1, 1 } });
   static readonly double[,] Dots = { { 1, 0, 2 }, { 0, 1, 1 }, { 2, 1, 5 } };
 
-  static void Near(double[,] expected, double[,] actual) {
+  internal static void Near(double[,] expected, double[,] actual, int digits = 9) {
     Assert.Equal(expected.GetLength(0), actual.GetLength(0));
     Assert.Equal(expected.GetLength(1), actual.GetLength(1));
     for (int i = 0; i < expected.GetLength(0); i++)
-      for (int j = 0; j < expected.GetLength(1); j++) Assert.Equal(expected[i, j], actual[i, j], 9);
+      for (int j = 0; j < expected.GetLength(1); j++) Assert.Equal(expected[i, j], actual[i, j], digits);
   }
 
   static double[,] Map(double[,] m, Func<int, int, double> f) {

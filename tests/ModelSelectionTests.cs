@@ -4,12 +4,7 @@ using System.Linq;
 using Xunit;
 
 public class ModelSelectionTests {
-  // One vector per column from the (x, y) pairs.
-  static RealFeatures Points(params double[] xy) {
-    var m = new double[2, xy.Length / 2];
-    for (int i = 0; i < xy.Length / 2; i++) { m[0, i] = xy[2 * i]; m[1, i] = xy[2 * i + 1]; }
-    return new RealFeatures(m);
-  }
+  static RealFeatures Points(params double[] xy) => KernelMachineTests.Points(xy);
 
   static ModelSelectionParameters Param(string name, Action<ModelSelectionParameters> build) {
     var p = new ModelSelectionParameters(name);

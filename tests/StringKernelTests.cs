@@ -2,7 +2,7 @@ using System;
 using Xunit;
 
 public class StringKernelTests {
-  static StringWordFeatures Words(string[] s, int order, int gap = 0, bool rev = false) {
+  internal static StringWordFeatures Words(string[] s, int order, int gap = 0, bool rev = false) {
     var words = new StringWordFeatures(EAlphabet.DNA);
     Assert.True(words.obtain_from_char(new StringCharFeatures(s, EAlphabet.DNA), 0, order, gap, rev));
     return words;

@@ -4,12 +4,6 @@ using Xunit;
 public class WeightedDegreeTests {
   static StringCharFeatures Dna(params string[] s) => new StringCharFeatures(s, EAlphabet.DNA);
 
-  static void Close(double[,] expected, double[,] actual) {
-    Assert.Equal(expected.Length, actual.Length);
-    for (int i = 0; i < expected.GetLength(0); i++)
-      for (int j = 0; j < expected.GetLength(1); j++) Assert.Equal(expected[i, j], actual[i, j], 10);
-  }
-
   [Fact]
   public void WeightedDegreeKernelWeighsMatchingWordsPerLength() {
     // ACGT vs ACTT: single symbols match at 0, 1, 3; pairs at 0 only
@@ -27,7 +21,7 @@ public class WeightedDegreeTests {
     var k = new WeightedDegreeStringKernel(Dna("ACGTTGCA", "ACGATGCT"), Dna("ACGTAGCA"), 3);
     double[,] plain = k.get_kernel_matrix();
     Assert.True(k.init_block_weights_from_wd());
-    Close(plain, k.get_kernel_matrix());
+    KernelTests.Near(plain, k.get_kernel_matrix(), 10);
     Assert.True(k.init_block_weights_const());
     Assert.NotEqual(plain, k.get_kernel_matrix());
   }
@@ -78,7 +72,7 @@ public class WeightedDegreeTests {
     var wd = new WDFeatures(new StringByteFeatures(s, EAlphabet.DNA), 3, 3);
     Assert.Equal(1, new LinearKernel(wd, wd).kernel(1, 1), 12);
     wd.set_normalization_const(1);
-    Close(new WeightedDegreeStringKernel(Dna(s), Dna(s), 3).get_kernel_matrix(), new LinearKernel(wd, wd).get_kernel_matrix());
+    KernelTests.Near(new WeightedDegreeStringKernel(Dna(s), Dna(s), 3).get_kernel_matrix(), new LinearKernel(wd, wd).get_kernel_matrix(), 10);
   }
 
   [Fact]
