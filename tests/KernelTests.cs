@@ -56,6 +56,7 @@ public class KernelTests {
     Assert.Equal(new double[] { 0.5, 2 }, c.get_subkernel_weights());
     Near(Map(Dots, (i, j) => 0.5 * Dots[i, j] + 2 * Pow(Dots[i, j] + 1, 2)), c.get_kernel_matrix());
     Assert.Throws<ApplicationException>(() => c.set_subkernel_weights(new double[] { 1 }));
+    Assert.Null(c.KernelToCombinedKernel(new LinearKernel()));
   }
 
   [Fact]
