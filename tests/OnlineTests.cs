@@ -18,7 +18,9 @@ public class OnlineTests {
   public void SgdAndLibLinearSeparateStreamedClusters() {
     var (x, y) = LinearMachineTests.Clusters(20, 4);
     var (tx, ty) = LinearMachineTests.Clusters(10, 5);
-    var sgd = new OnlineSVMSGD(1, new StreamingRealFeatures(new RealFeatures(x), new Labels(y)));
+    var stream = new StreamingRealFeatures(new RealFeatures(x), new Labels(y));
+    Assert.True(stream.has_property(EFeatureProperty.FP_STREAMING_DOT));
+    var sgd = new OnlineSVMSGD(1, stream);
     Assert.True(sgd.train());
     var liblinear = new OnlineLibLinear(1);
     Assert.True(liblinear.train(new StreamingRealFeatures(new RealFeatures(x), new Labels(y))));

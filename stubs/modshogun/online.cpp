@@ -37,6 +37,7 @@ struct StreamingDotFeatures : Features {
   int pos = -1;
   int type = F_DREAL, cls = C_STREAMING_SIMPLE;
 
+  StreamingDotFeatures() { properties = FP_STREAMING_DOT; }
   std::string name() const override { return "StreamingDotFeatures"; }
   int total_vectors() const override { return static_cast<int>(examples.size()); }
   int feature_type() const override { return type; }
