@@ -3,6 +3,7 @@
 #include <algorithm>
 #include <cfloat>
 #include <chrono>
+#include <climits>
 #include <cmath>
 #include <cstring>
 #include <numeric>
@@ -156,7 +157,8 @@ API long long CSharp_Math_nchoosek(int n, int k) {
   return guard([&] {
     if (k < 0 || k > n) error("k must be within 0..n");
     __int128 r = 1;
-    for (int i = 1; i <= k; i++) r = r * (n - k + i) / i;
+    for (int i = 1; i <= k; i++)
+      if ((r = r * (n - k + i) / i) > LLONG_MAX) error("n choose k is beyond long");
     return static_cast<long long>(r);
   });
 }
