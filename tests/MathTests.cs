@@ -12,6 +12,7 @@ public class MathTests {
     Assert.Equal(10, Math.nchoosek(5, 2));
     Assert.Equal(7219428434016265740, Math.nchoosek(66, 33));
     Assert.Throws<System.ApplicationException>(() => Math.nchoosek(70, 35));
+    Assert.Throws<System.ApplicationException>(() => Math.pow(10, 10));
     Assert.NotEqual(0, Math.is_infinity(Math.INFTY));
     Assert.Equal(1000 + System.Math.Log(2), Math.logarithmic_sum(1000, 1000), 9);
     Assert.Equal(97.0 * 98 * 2, Math.dot("abc", "ba", 2));

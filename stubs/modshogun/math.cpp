@@ -138,9 +138,10 @@ API unsigned CSharp_Math_get_log_range() { return log_range(); }
 API int CSharp_Math_pow__SWIG_0(int x, int n) {
   return guard([&] {
     if (n < 0) error("a negative integer power");
-    int r = 1;
-    while (n-- > 0) r *= x;
-    return r;
+    long long r = 1;
+    while (n-- > 0)
+      if ((r *= x) > INT_MAX || r < INT_MIN) error("the power is beyond int");
+    return static_cast<int>(r);
   });
 }
 
