@@ -3,6 +3,7 @@
 #include <algorithm>
 #include <cfloat>
 #include <chrono>
+#include <climits>
 #include <cmath>
 #include <cstring>
 #include <numeric>
@@ -137,9 +138,10 @@ API unsigned CSharp_Math_get_log_range() { return log_range(); }
 API int CSharp_Math_pow__SWIG_0(int x, int n) {
   return guard([&] {
     if (n < 0) error("a negative integer power");
-    int r = 1;
-    while (n-- > 0) r *= x;
-    return r;
+    long long r = 1;
+    while (n-- > 0)
+      if ((r *= x) > INT_MAX || r < INT_MIN) error("the power is beyond int");
+    return static_cast<int>(r);
   });
 }
 
@@ -156,7 +158,8 @@ API long long CSharp_Math_nchoosek(int n, int k) {
   return guard([&] {
     if (k < 0 || k > n) error("k must be within 0..n");
     __int128 r = 1;
-    for (int i = 1; i <= k; i++) r = r * (n - k + i) / i;
+    for (int i = 1; i <= k; i++)
+      if ((r = r * (n - k + i) / i) > LLONG_MAX) error("n choose k is beyond long");
     return static_cast<long long>(r);
   });
 }
