@@ -49,6 +49,9 @@ public class KernelMachineTests {
     Assert.True(kernel.init_optimization(krr));
     Assert.Equal(predicted[0], kernel.compute_optimized(0), 6);
     Assert.Equal(-1, krr.apply(Points(1, 1)).get_labels()[0], 6);
+    kernel.remove_rhs();
+    Assert.True(krr.train());
+    Assert.Equal(0, kernel.get_num_vec_rhs());
   }
 
   [Fact]

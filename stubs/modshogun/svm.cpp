@@ -17,7 +17,8 @@ Mat gram(Kernel* k) {
   Hold<Features> right = k->rhs;
   k->init(k->lhs.get(), k->lhs.get());
   Mat K = k->kernel_matrix();
-  k->init(k->lhs.get(), right.get());
+  if (right) k->init(k->lhs.get(), right.get());
+  else k->remove_rhs();
   return K;
 }
 
