@@ -51,6 +51,7 @@ public class WeightedDegreeTests {
     string[] s = { "ACGTTGCA", "ACGATGCT", "TCGTAGCA", "TCGTTGCT" };
     var f = Dna(s);
     var k = new WeightedDegreeStringKernel(f, f, 3);
+    Assert.True(k.set_normalizer(new SqrtDiagKernelNormalizer()));
     var svm = new GPBTSVM(1, k, new Labels(new double[] { 1, 1, -1, -1 }));
     Assert.True(svm.train());
     Assert.True(k.init_optimization_svm(svm));

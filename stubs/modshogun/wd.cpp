@@ -119,7 +119,8 @@ struct WDKernel : StringCharKernel {
     if (tree.empty()) tree.resize(n);
     if (long(tree.size()) != n) error(name() + " needs strings of one length");
     for (int q = std::max(lo, 0); q <= std::min(hi, n - 1); q++)
-      for (int d = 1; d <= degree && q + d <= n; d++) tree[q][std::string(&x[q], d)] += a * side(pw_lhs, q, i);
+      for (int d = 1; d <= degree && q + d <= n; d++)
+        tree[q][std::string(&x[q], d)] += normalizer->normalize_lhs(a, i) * side(pw_lhs, q, i);
     optimized = true;
   }
   bool init_trees(int n, const int* idx, const double* a, int tree_num, bool upto) {
@@ -170,7 +171,8 @@ struct WDKernel : StringCharKernel {
         sum += lookup(p + s, y, p, f * side(pw_rhs, p, j), levels) +
                lookup(p, y, p + s, f * side(pw_rhs, p + s, j), levels);
       }
-    return sum;
+    for (int d = 0; levels && d < degree; d++) levels[d] = normalizer->normalize_rhs(levels[d], j);
+    return normalizer->normalize_rhs(sum, j);
   }
   double compute_optimized(int j) override { return by_tree(j, nullptr); }
   void batch(int num_vec, const int* vec_idx, double* target, int num_suppvec, const int* IDX, const double* alphas,
