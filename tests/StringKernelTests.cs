@@ -16,6 +16,10 @@ public class StringKernelTests {
     Assert.Equal(new double[,] { { 4, 2 }, { 2, 6 } }, k);
     double[,] presence = new CommWordStringKernel(f, f, true).get_kernel_matrix();
     Assert.Equal(new double[,] { { 4, 1 }, { 1, 3 } }, presence);
+    var normalized = new CommWordStringKernel(f, f);
+    Assert.True(normalized.set_normalizer(new SqrtDiagKernelNormalizer()));
+    normalized.add_to_normal(0, 2);
+    Assert.Equal(2 * normalized.kernel(0, 1), normalized.compute_optimized(1), 12);
   }
 
   [Fact]

@@ -172,7 +172,7 @@ struct CommWordStringKernel : StringWordKernel {
     check_index(i, num_lhs(), "vector");
     size_t size = size_t(1) << (bits() * left_set()->order);
     if (dict.size() < size) dict.resize(size);
-    for (auto& [w, c] : counts(left(i))) dict[w] += weight * c;
+    for (auto& [w, c] : counts(left(i))) dict[w] += normalizer->normalize_lhs(weight, i) * c;
     optimized = true;
   }
   double compute_optimized(int j) override {
@@ -182,7 +182,7 @@ struct CommWordStringKernel : StringWordKernel {
     double sum = 0;
     for (auto& [w, c] : counts(right(j)))
       if (w < dict.size()) sum += dict[w] * c;
-    return sum;
+    return normalizer->normalize_rhs(sum, j);
   }
   // Per k-mer u of up to max_degree symbols: the sum of the dictionary weights of the words
   // containing u, once per occurrence; for each length the k-mers in code order.
