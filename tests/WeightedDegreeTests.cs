@@ -72,6 +72,7 @@ public class WeightedDegreeTests {
     string[] s = { "ACGTTGCA", "ACGATGCT", "TCGTAGCA" };
     var wd = new WDFeatures(new StringByteFeatures(s, EAlphabet.DNA), 3, 3);
     Assert.Equal(1, new LinearKernel(wd, wd).kernel(1, 1), 12);
+    Assert.Equal(0, new WDFeatures().copy_subset(new int[0]).get_num_vectors());
     wd.set_normalization_const(1);
     KernelTests.Near(new WeightedDegreeStringKernel(Dna(s), Dna(s), 3).get_kernel_matrix(), new LinearKernel(wd, wd).get_kernel_matrix(), 10);
   }

@@ -37,9 +37,11 @@ struct WDFeatures : DotFeatures {
   int element_size() const override { return sizeof(double); }
   Features* duplicate() const override { return new WDFeatures(*this); }
   Features* select(const std::vector<int>& indices) const override {
+    std::vector<int> stored;  // the vectors' positions in strings, through the subset
+    for (int i : indices) stored.push_back(index(i));
     auto* f = new WDFeatures(*this);
     f->subset_active = false;
-    f->strings.reset(static_cast<StringByteFeatures*>(strings->select(indices)));
+    if (strings) f->strings.reset(static_cast<StringByteFeatures*>(strings->select(stored)));
     return f;
   }
   long words(int d) const { return static_cast<long>(std::pow(k, d)); }
