@@ -45,9 +45,9 @@ public class AUCKernel : DotKernel {
 
   public Labels setup_auc_maximization(Labels labels) {
     global::System.IntPtr cPtr = modshogunPINVOKE.AUCKernel_setup_auc_maximization(swigCPtr, Labels.getCPtr(labels));
-    // The returned Labels does not own its native object, so disposing it leaves that object
-    // alive. A null native result gives null.
-    Labels ret = (cPtr == global::System.IntPtr.Zero) ? null : new Labels(cPtr, false);
+    // The returned Labels are new and owned by the caller, so disposing them frees the native
+    // object. A null native result gives null.
+    Labels ret = (cPtr == global::System.IntPtr.Zero) ? null : new Labels(cPtr, true);
     if (modshogunPINVOKE.SWIGPendingException.Pending) throw modshogunPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
