@@ -22,6 +22,14 @@ public class FeaturesTests {
   }
 
   [Fact]
+  public void ACopyOfWordStringsKeepsTheirWordOrder() {
+    Features copy = StringKernelTests.Words(new[] { "ACGT", "TGCA" }, 2).copy_subset(new[] { 1 });
+    var hmm = new LinearHMM();
+    Assert.True(hmm.train(copy));
+    Assert.Equal(16, hmm.get_num_symbols());
+  }
+
+  [Fact]
   public void WordFeaturesTransposeAndSteal() {
     var w = new WordFeatures(new short[,] { { 1, 2, 3 }, { 4, 5, 6 } });
     Assert.Equal(new short[,] { { 1, 4 }, { 2, 5 }, { 3, 6 } }, w.get_transposed().get_feature_matrix());

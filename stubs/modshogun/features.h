@@ -139,6 +139,7 @@ struct StringFeatures : Features {
   Features* duplicate() const override { return new StringFeatures(*this); }
   Features* select(const std::vector<int>& indices) const override {
     auto* f = new StringFeatures(alphabet.get());
+    f->order = order;
     for (int i : indices) f->strings.push_back(string(i));
     return f;
   }
