@@ -40,12 +40,11 @@ public class Features : SGObject {
   }
 
   /// <summary>
-  /// The result wraps the native copy with ownership false, so disposing it never frees the copy. A
-  /// zero pointer gives null.
+  /// The result owns the native copy, so disposing it frees the copy. A zero pointer gives null.
   /// </summary>
   public virtual Features duplicate() {
     IntPtr cPtr = modshogunPINVOKE.Features_duplicate(swigCPtr);
-    Features ret = (cPtr == IntPtr.Zero) ? null : new Features(cPtr, false);
+    Features ret = (cPtr == IntPtr.Zero) ? null : new Features(cPtr, true);
     if (modshogunPINVOKE.SWIGPendingException.Pending) throw modshogunPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -71,12 +70,12 @@ public class Features : SGObject {
   }
 
   /// <summary>
-  /// The returned preprocessor is not owned by this wrapper (ownership false). Null means the
-  /// native side returned no object.
+  /// The returned preprocessor owns the hold that the features gave up (ownership true). Null means
+  /// the native side returned no object.
   /// </summary>
   public virtual Preprocessor del_preprocessor(int num) {
     IntPtr cPtr = modshogunPINVOKE.Features_del_preprocessor(swigCPtr, num);
-    Preprocessor ret = (cPtr == IntPtr.Zero) ? null : new Preprocessor(cPtr, false);
+    Preprocessor ret = (cPtr == IntPtr.Zero) ? null : new Preprocessor(cPtr, true);
     if (modshogunPINVOKE.SWIGPendingException.Pending) throw modshogunPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -224,9 +223,9 @@ public class Features : SGObject {
     // indices.Length entries. A null array throws NullReferenceException here, before any native
     // call.
     IntPtr cPtr = modshogunPINVOKE.Features_copy_subset(swigCPtr, indices.Length, indices);
-    // The copy comes back as a base Features wrapper that does not own it. An empty result is a
-    // zero pointer, returned as null.
-    Features ret = (cPtr == IntPtr.Zero) ? null : new Features(cPtr, false);
+    // The copy comes back as a base Features wrapper that owns it. An empty result is a zero
+    // pointer, returned as null.
+    Features ret = (cPtr == IntPtr.Zero) ? null : new Features(cPtr, true);
     if (modshogunPINVOKE.SWIGPendingException.Pending) throw modshogunPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
