@@ -161,6 +161,7 @@ template <class T>
 StringFeatures<T>* strings_from(char** src, int n, int alphabet) {
   auto* f = new StringFeatures<T>(new Alphabet(alphabet));
   for (int i = 0; i < n; i++) {
+    if (!src[i]) delete f;
     std::string s = need(src[i], "string");
     for (unsigned char c : s)
       if (!f->alphabet->is_valid(c)) {
