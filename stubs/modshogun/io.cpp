@@ -16,7 +16,7 @@ struct SGIO : Object {
   int loglevel = MSG_WARN;
   FILE* target = stdout;
   bool show_progress = false, file_and_line = false, syntax_highlight = false;
-  PrintFunction print_function = nullptr;
+  PrintFunction print_function = nullptr, print_warning = nullptr, print_error = nullptr;
 
   std::string name() const override { return "SGIO"; }
   void print(int level, const std::string& text, const char* file = nullptr, int line = 0) const;
@@ -65,9 +65,11 @@ SGIO* io() {
   return global_io.get();
 }
 
-void init_globals(PrintFunction print) {
+void init_globals(PrintFunction print, PrintFunction warning = nullptr, PrintFunction error = nullptr) {
   global_io.reset(new SGIO);
   global_io->print_function = print;
+  global_io->print_warning = warning;
+  global_io->print_error = error;
   global_parallel.reset(new Parallel);
   global_version.reset(new Version);
   global_math.reset(new Math);
@@ -98,8 +100,10 @@ void SGIO::print(int level, const std::string& text, const char* file, int line)
     if (file_and_line && file) out += std::string(file) + ":" + std::to_string(line) + ": ";
   }
   out += text;
-  if (print_function) {
-    print_function(target, out.c_str());
+  bool is_error = level >= MSG_ERROR && level != MSG_MESSAGEONLY;
+  PrintFunction function = level == MSG_WARN ? print_warning : is_error ? print_error : print_function;
+  if (function) {
+    function(target, out.c_str());
   } else {
     fputs(out.c_str(), target);
     fflush(target);
@@ -133,14 +137,16 @@ void message(int level, const std::string& text) { io()->print(level, text); }
 
 // Start-up and the global objects.
 
-API void CSharp_init_shogun__SWIG_0(void* print_message, void*, void*, void*) {
-  init_globals(reinterpret_cast<PrintFunction>(print_message));
+API void CSharp_init_shogun__SWIG_0(void* print_message, void* print_warning, void* print_error, void*) {
+  init_globals(reinterpret_cast<PrintFunction>(print_message), reinterpret_cast<PrintFunction>(print_warning),
+               reinterpret_cast<PrintFunction>(print_error));
 }
-API void CSharp_init_shogun__SWIG_1(void* print_message, void*, void*) {
-  init_globals(reinterpret_cast<PrintFunction>(print_message));
+API void CSharp_init_shogun__SWIG_1(void* print_message, void* print_warning, void* print_error) {
+  init_globals(reinterpret_cast<PrintFunction>(print_message), reinterpret_cast<PrintFunction>(print_warning),
+               reinterpret_cast<PrintFunction>(print_error));
 }
-API void CSharp_init_shogun__SWIG_2(void* print_message, void*) {
-  init_globals(reinterpret_cast<PrintFunction>(print_message));
+API void CSharp_init_shogun__SWIG_2(void* print_message, void* print_warning) {
+  init_globals(reinterpret_cast<PrintFunction>(print_message), reinterpret_cast<PrintFunction>(print_warning));
 }
 API void CSharp_init_shogun__SWIG_3(void* print_message) {
   init_globals(reinterpret_cast<PrintFunction>(print_message));
