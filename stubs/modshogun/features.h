@@ -139,6 +139,7 @@ struct StringFeatures : Features {
   Features* duplicate() const override { return new StringFeatures(*this); }
   Features* select(const std::vector<int>& indices) const override {
     auto* f = new StringFeatures(alphabet.get());
+    f->order = order;
     for (int i : indices) f->strings.push_back(string(i));
     return f;
   }
@@ -160,6 +161,7 @@ template <class T>
 StringFeatures<T>* strings_from(char** src, int n, int alphabet) {
   auto* f = new StringFeatures<T>(new Alphabet(alphabet));
   for (int i = 0; i < n; i++) {
+    if (!src[i]) delete f;
     std::string s = need(src[i], "string");
     for (unsigned char c : s)
       if (!f->alphabet->is_valid(c)) {
