@@ -49,6 +49,11 @@ public class DimensionReductionTests {
       for (int i = 0; i < 4; i++) sum += y[r, i] * y[r, i];
       Assert.Equal(3, sum, 9);
     }
+    // A repeated feature leaves a component without variance: whitening keeps it at 0, not 0 / 0.
+    var twice = new PCA(true);
+    twice.set_target_dim(2);
+    twice.init(new RealFeatures(new double[,] { { 1, 2, 4, 7 }, { 1, 2, 4, 7 } }));
+    Assert.Equal(0, twice.apply_to_feature_vector(new[] { 3.0, 3 })[1]);
   }
 
   [Fact]
@@ -68,6 +73,11 @@ public class DimensionReductionTests {
       Assert.Equal(got[r, 1], one[r], 9);
       for (int i = 0; i < 2; i++) Assert.Equal(Abs(expected[r, i]), Abs(got[r, i]), 9);
     }
+    // Centring leaves the last of six components without variance: it projects to 0, not 0 / 0.
+    var poly = new KernelPCA(new PolyKernel(10, 2, true));
+    poly.set_target_dim(6);
+    poly.init(train);
+    Assert.Equal(0, poly.apply_to_feature_vector(new[] { 7.0, 3 })[5]);
   }
 
   [Fact]

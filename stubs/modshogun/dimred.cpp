@@ -35,7 +35,9 @@ struct PCA : DimensionReductionPreprocessor {
     target_dim = keep;
     mean = m;
     transform = vectors.leftCols(keep);
-    if (whitening) transform *= eigenvalues.head(keep).cwiseSqrt().cwiseInverse().asDiagonal();
+    // A component without variance has nothing to scale: whitening leaves it at zero.
+    Vec inv = eigenvalues.head(keep).unaryExpr([&](double l) { return l > 1e-12 * eigenvalues(0) ? 1 / std::sqrt(l) : 0.0; });
+    if (whitening) transform *= inv.asDiagonal();
     return true;
   }
 
@@ -69,7 +71,9 @@ struct KernelPCA : DimensionReductionPreprocessor {
     Vec values;
     Mat vectors;
     eigen_desc(c, values, vectors);
-    transform = vectors.leftCols(target_dim) * values.head(target_dim).cwiseSqrt().cwiseInverse().asDiagonal();
+    // A component without variance (the centring always leaves one) gets no coefficients.
+    Vec inv = values.head(target_dim).unaryExpr([&](double l) { return l > 1e-12 * values(0) ? 1 / std::sqrt(l) : 0.0; });
+    transform = vectors.leftCols(target_dim) * inv.asDiagonal();
     // The components are orthogonal to the constant vector, so centring a new kernel column
     // leaves only the training column means to subtract.
     bias = -transform.transpose() * col_mean;
