@@ -46,9 +46,8 @@ public class KernelLocallyLinearEmbedding : LocallyLinearEmbedding {
   /// </summary>
   public RealFeatures embed_kernel(Kernel kernel) {
     IntPtr cPtr = modshogunPINVOKE.KernelLocallyLinearEmbedding_embed_kernel(swigCPtr, Kernel.getCPtr(kernel));
-    // The result wrapper does not own the features. Disposing it frees no native memory. A zero
-    // pointer gives null.
-    RealFeatures ret = (cPtr == IntPtr.Zero) ? null : new RealFeatures(cPtr, false);
+    // The result wrapper owns the new features. Disposing it frees them. A zero pointer gives null.
+    RealFeatures ret = (cPtr == IntPtr.Zero) ? null : new RealFeatures(cPtr, true);
     if (modshogunPINVOKE.SWIGPendingException.Pending) throw modshogunPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -35,9 +35,9 @@ public class ModelSelectionBase : SGObject {
   /// </summary>
   public virtual ParameterCombination select_model() {
     IntPtr cPtr = modshogunPINVOKE.ModelSelectionBase_select_model(swigCPtr);
-    // The result is wrapped without ownership, so disposing it never frees the native combination.
+    // The result is wrapped as owned, so disposing it releases the caller's hold on the combination.
     // A zero pointer comes back as null.
-    ParameterCombination ret = (cPtr == IntPtr.Zero) ? null : new ParameterCombination(cPtr, false);
+    ParameterCombination ret = (cPtr == IntPtr.Zero) ? null : new ParameterCombination(cPtr, true);
     // The pending error is checked only after wrapping, so a failed call throws rather than
     // returning the wrapper.
     if (modshogunPINVOKE.SWIGPendingException.Pending) throw modshogunPINVOKE.SWIGPendingException.Retrieve();

@@ -40,8 +40,8 @@ public class MultidimensionalScaling : EmbeddingConverter {
 
   public virtual RealFeatures embed_distance(Distance distance) {
     IntPtr cPtr = modshogunPINVOKE.MultidimensionalScaling_embed_distance(swigCPtr, Distance.getCPtr(distance));
-    // The embedded features are wrapped without ownership. A zero pointer gives null.
-    RealFeatures ret = (cPtr == IntPtr.Zero) ? null : new RealFeatures(cPtr, false);
+    // The embedded features are new and wrapped as owned. A zero pointer gives null.
+    RealFeatures ret = (cPtr == IntPtr.Zero) ? null : new RealFeatures(cPtr, true);
     if (modshogunPINVOKE.SWIGPendingException.Pending) throw modshogunPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -77,20 +77,20 @@ public class ParameterCombination : SGObject {
   }
 
   /// <summary>
-  /// The returned wrapper is built with ownership false, so disposing it never deletes the native
-  /// copy. A zero pointer from native code gives null.
+  /// The returned wrapper owns the new native copy, so disposing it deletes the copy. A zero pointer
+  /// from native code gives null.
   /// </summary>
   public ParameterCombination copy_tree() {
     IntPtr cPtr = modshogunPINVOKE.ParameterCombination_copy_tree(swigCPtr);
     // The wrapper is built before the pending-error check. If an error is queued, it is thrown and
     // the wrapper is dropped.
-    ParameterCombination ret = (cPtr == IntPtr.Zero) ? null : new ParameterCombination(cPtr, false);
+    ParameterCombination ret = (cPtr == IntPtr.Zero) ? null : new ParameterCombination(cPtr, true);
     if (modshogunPINVOKE.SWIGPendingException.Pending) throw modshogunPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   /// <summary>
-  /// Static, so it uses only the given sets and root. Like copy_tree, the result wraps without
+  /// Static, so it uses only the given sets and root. Unlike copy_tree, the result wraps without
   /// ownership and is null when native code returns no array.
   /// </summary>
   static public SWIGTYPE_p_CDynamicObjectArrayT_shogun__CParameterCombination_t leaf_sets_multiplication(SWIGTYPE_p_CDynamicObjectArrayT_CDynamicObjectArrayT_shogun__CParameterCombination_t_t sets, ParameterCombination new_root) {
