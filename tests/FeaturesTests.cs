@@ -19,6 +19,10 @@ public class FeaturesTests {
     var loaded = new RealFeatures(new double[0, 0]);
     loaded.load(new AsciiFile(path, 'r'));
     Assert.Equal(new double[,] { { 3, 1 }, { 6, 4 } }, loaded.get_feature_matrix());
+    var unbounded = new double[,] { { double.NaN, double.NegativeInfinity } };
+    new RealFeatures(unbounded).save(new AsciiFile(path, 'w'));
+    loaded.load(new AsciiFile(path, 'r'));
+    Assert.Equal(unbounded, loaded.get_feature_matrix());
   }
 
   [Fact]

@@ -1,4 +1,5 @@
 // Stand-in for the native library modshogun: labels, dense real features and plain text files.
+#include <charconv>
 #include <fstream>
 
 #include "features.h"
@@ -15,15 +16,23 @@ void AsciiFile::write_matrix(const Mat& m) const {
   if (!out) error("cannot write " + filename);
 }
 
+// A value as write_matrix writes it, nan and inf included, which a stream does not read back.
+static bool parse(const std::string& text, double& value) {
+  const char *begin = text.data() + (text[0] == '+'), *end = text.data() + text.size();
+  auto [ptr, ec] = std::from_chars(begin, end, value);
+  return ec == std::errc() && ptr == end;
+}
+
 Mat AsciiFile::read_matrix() const {
   if (mode != 'r') error(filename + " is not open for reading");
   std::ifstream in(filename);
   int rows = 0, cols = 0;
   if (!(in >> rows >> cols) || rows < 0 || cols < 0) error("no matrix in " + filename);
   Mat m(rows, cols);
+  std::string text;
   for (int r = 0; r < rows; r++)
     for (int c = 0; c < cols; c++)
-      if (!(in >> m(r, c))) error("the matrix in " + filename + " is incomplete");
+      if (!(in >> text) || !parse(text, m(r, c))) error("the matrix in " + filename + " is incomplete");
   return m;
 }
 
