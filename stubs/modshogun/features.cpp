@@ -54,12 +54,16 @@ bool RealFeatures::reshape(int num_features, int num_vectors) {
   if (num_features < 0 || num_vectors < 0 || num_features * num_vectors != matrix.size()) return false;
   Mat reshaped = Eigen::Map<const Mat>(matrix.data(), num_features, num_vectors);
   matrix = reshaped;
+  subset_active = false;  // a new matrix; the subset no longer applies
   return true;
 }
 
 void RealFeatures::save(File* f) const { as<AsciiFile>(f, "writer")->write_matrix(features()); }
 
-void RealFeatures::load(File* f) { matrix = as<AsciiFile>(f, "loader")->read_matrix(); }
+void RealFeatures::load(File* f) {
+  matrix = as<AsciiFile>(f, "loader")->read_matrix();
+  subset_active = false;
+}
 
 API void* CSharp_new_Labels(int n, double* src) {
   return guard([&] {
