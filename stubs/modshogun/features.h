@@ -1,6 +1,7 @@
 // Stand-in for the native library: labels, feature sets, alphabets, files and preprocessors.
 // A dense feature matrix holds one vector per column.
 #pragma once
+#include <memory>
 #include <string>
 #include <vector>
 
@@ -138,10 +139,10 @@ struct StringFeatures : Features {
   const std::vector<T>& string(int i) const { return strings[index(i)]; }
   Features* duplicate() const override { return new StringFeatures(*this); }
   Features* select(const std::vector<int>& indices) const override {
-    auto* f = new StringFeatures(alphabet.get());
+    std::unique_ptr<StringFeatures> f(new StringFeatures(alphabet.get()));  // freed if an index is out of range
     f->order = order;
     for (int i : indices) f->strings.push_back(string(i));
-    return f;
+    return f.release();
   }
 };
 
