@@ -24,6 +24,12 @@ public class WeightedDegreeTests {
     KernelTests.Near(plain, k.get_kernel_matrix(), 10);
     Assert.True(k.init_block_weights_const());
     Assert.NotEqual(plain, k.get_kernel_matrix());
+    k.set_wd_weights(new[] { 1.0, 10.0, 100.0 });
+    double[,] external = k.get_kernel_matrix();
+    Assert.True(k.set_use_block_computation(true));
+    KernelTests.Near(external, k.get_kernel_matrix(), 10);
+    Assert.True(k.init_block_weights_from_wd());
+    KernelTests.Near(plain, k.get_kernel_matrix(), 10);
   }
 
   [Fact]

@@ -51,15 +51,16 @@ struct WDKernel : StringCharKernel {
     degree = static_cast<int>(w.rows()), weights = w, type = E_EXTERNAL, block = false;
   }
   // Block weights per length L of the matching block from position p on: the cumulative wd
-  // weights, the external weights as they are, 1, L, L^2, L^3, e^L or log(L + 1).
+  // weights, the cumulative external weights, 1, L, L^2, L^3, e^L or log(L + 1).
   bool init_block(int t) {
     if (t < E_WD || t > E_BLOCK_LOG) error("unknown weighted degree kernel type");
     block_weights.resize(degree);
-    double sum = 0;
+    auto wd = wd_weights(degree, degree);
+    double sum = 0, external = 0;
     for (int L = 1; L <= degree; L++) {
       double v[] = {
-          sum += weights(L - 1, 0), weights(L - 1, 0), 1.0, double(L), double(L * L), double(L * L * L), std::exp(L),
-          std::log(L + 1.0)};
+          sum += wd[L - 1], external += weights(L - 1, 0), 1.0, double(L), double(L * L), double(L * L * L),
+          std::exp(L), std::log(L + 1.0)};
       block_weights[L - 1] = v[t];
     }
     type = t, block = true;
