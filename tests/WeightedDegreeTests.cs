@@ -50,6 +50,13 @@ public class WeightedDegreeTests {
     var k = new WeightedDegreePositionStringKernel(Dna("AAAA"), Dna("AAAT"), 1);
     k.set_position_weights(new[] { 1.0, 2.0, 3.0, 4.0 });
     Assert.Equal(6, k.kernel(0, 0), 12);
+    // with shifts a shifted pair of words takes the weight of its first position, either way round
+    var f = Dna("AAAA", "AAAT");
+    var shifted = new WeightedDegreePositionStringKernel(f, f, 1);
+    shifted.set_position_weights(new[] { 1.0, 2.0, 3.0, 4.0 });
+    shifted.set_shifts(new[] { 1, 1, 1, 1 });
+    Assert.Equal(8.25, shifted.kernel(0, 1), 12);
+    Assert.Equal(8.25, shifted.kernel(1, 0), 12);
   }
 
   [Fact]

@@ -10,7 +10,7 @@
 #include "machine.h"
 
 namespace {
-// sum over positions p, shifts s <= shift(p) and word lengths d of weight(d) times the matches of
+// sum over positions p, shifts s <= shift(p) and word lengths d of weight(d, p) times the matches of
 // the words of length d at p + s in one string and p in the other (and the reverse), divided by
 // 2(s + 1); a word matches with up to max_mismatch differing symbols.
 struct WDKernel : StringCharKernel {
@@ -93,7 +93,7 @@ struct WDKernel : StringCharKernel {
     double sum = 0;
     for (int d = 1; d <= degree && std::max(px, py) + d <= n; d++) {
       if (x[px + d - 1] != y[py + d - 1] && ++mismatches > max_mismatch) break;
-      sum += weight(d, px);
+      sum += weight(d, std::min(px, py));
     }
     return sum;
   }
@@ -137,8 +137,8 @@ struct WDKernel : StringCharKernel {
     if (q >= long(tree.size())) return 0;
     double sum = 0;
     auto take = [&](int d, double a) {
-      sum += f * a * weight(d, q);
-      if (levels) levels[d - 1] += f * a * weight(d, q);
+      sum += f * a * weight(d, std::min(q, py));
+      if (levels) levels[d - 1] += f * a * weight(d, std::min(q, py));
     };
     int n = static_cast<int>(y.size());
     if (max_mismatch == 0) {
