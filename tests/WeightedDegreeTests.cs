@@ -24,6 +24,12 @@ public class WeightedDegreeTests {
     KernelTests.Near(plain, k.get_kernel_matrix(), 10);
     Assert.True(k.init_block_weights_const());
     Assert.NotEqual(plain, k.get_kernel_matrix());
+    k.set_wd_weights(new[] { 1.0, 10.0, 100.0 });
+    double[,] external = k.get_kernel_matrix();
+    Assert.True(k.set_use_block_computation(true));
+    KernelTests.Near(external, k.get_kernel_matrix(), 10);
+    Assert.True(k.init_block_weights_from_wd());
+    KernelTests.Near(plain, k.get_kernel_matrix(), 10);
   }
 
   [Fact]
@@ -44,6 +50,13 @@ public class WeightedDegreeTests {
     var k = new WeightedDegreePositionStringKernel(Dna("AAAA"), Dna("AAAT"), 1);
     k.set_position_weights(new[] { 1.0, 2.0, 3.0, 4.0 });
     Assert.Equal(6, k.kernel(0, 0), 12);
+    // with shifts a shifted pair of words takes the weight of its first position, either way round
+    var f = Dna("AAAA", "AAAT");
+    var shifted = new WeightedDegreePositionStringKernel(f, f, 1);
+    shifted.set_position_weights(new[] { 1.0, 2.0, 3.0, 4.0 });
+    shifted.set_shifts(new[] { 1, 1, 1, 1 });
+    Assert.Equal(8.25, shifted.kernel(0, 1), 12);
+    Assert.Equal(8.25, shifted.kernel(1, 0), 12);
   }
 
   [Fact]

@@ -10,7 +10,7 @@
 #include "machine.h"
 
 namespace {
-// sum over positions p, shifts s <= shift(p) and word lengths d of weight(d) times the matches of
+// sum over positions p, shifts s <= shift(p) and word lengths d of weight(d, p) times the matches of
 // the words of length d at p + s in one string and p in the other (and the reverse), divided by
 // 2(s + 1); a word matches with up to max_mismatch differing symbols.
 struct WDKernel : StringCharKernel {
@@ -51,15 +51,16 @@ struct WDKernel : StringCharKernel {
     degree = static_cast<int>(w.rows()), weights = w, type = E_EXTERNAL, block = false;
   }
   // Block weights per length L of the matching block from position p on: the cumulative wd
-  // weights, the external weights as they are, 1, L, L^2, L^3, e^L or log(L + 1).
+  // weights, the cumulative external weights, 1, L, L^2, L^3, e^L or log(L + 1).
   bool init_block(int t) {
     if (t < E_WD || t > E_BLOCK_LOG) error("unknown weighted degree kernel type");
     block_weights.resize(degree);
-    double sum = 0;
+    auto wd = wd_weights(degree, degree);
+    double sum = 0, external = 0;
     for (int L = 1; L <= degree; L++) {
       double v[] = {
-          sum += weights(L - 1, 0), weights(L - 1, 0), 1.0, double(L), double(L * L), double(L * L * L), std::exp(L),
-          std::log(L + 1.0)};
+          sum += wd[L - 1], external += weights(L - 1, 0), 1.0, double(L), double(L * L), double(L * L * L),
+          std::exp(L), std::log(L + 1.0)};
       block_weights[L - 1] = v[t];
     }
     type = t, block = true;
@@ -92,7 +93,7 @@ struct WDKernel : StringCharKernel {
     double sum = 0;
     for (int d = 1; d <= degree && std::max(px, py) + d <= n; d++) {
       if (x[px + d - 1] != y[py + d - 1] && ++mismatches > max_mismatch) break;
-      sum += weight(d, px);
+      sum += weight(d, std::min(px, py));
     }
     return sum;
   }
@@ -136,8 +137,8 @@ struct WDKernel : StringCharKernel {
     if (q >= long(tree.size())) return 0;
     double sum = 0;
     auto take = [&](int d, double a) {
-      sum += f * a * weight(d, q);
-      if (levels) levels[d - 1] += f * a * weight(d, q);
+      sum += f * a * weight(d, std::min(q, py));
+      if (levels) levels[d - 1] += f * a * weight(d, std::min(q, py));
     };
     int n = static_cast<int>(y.size());
     if (max_mismatch == 0) {
