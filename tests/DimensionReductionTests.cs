@@ -78,6 +78,9 @@ public class DimensionReductionTests {
     poly.set_target_dim(6);
     poly.init(train);
     Assert.Equal(0, poly.apply_to_feature_vector(new[] { 7.0, 3 })[5]);
+    // Transforming the training features in place leaves the fit as it was.
+    kpca.apply_to_feature_matrix(train);
+    Assert.Equal(one, kpca.apply_to_feature_vector(new[] { 7.0, 3 }), new Tolerance());
   }
 
   [Fact]

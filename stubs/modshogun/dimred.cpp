@@ -1,6 +1,7 @@
 // Stand-in for the native library modshogun: the dimension reduction preprocessors PCA (on the
 // covariance of dense vectors) and KernelPCA (on the centred kernel matrix of any features).
 #include <cmath>
+#include <numeric>
 
 #include "embedding.h"
 #include "kernel.h"
@@ -77,7 +78,10 @@ struct KernelPCA : DimensionReductionPreprocessor {
     // The components are orthogonal to the constant vector, so centring a new kernel column
     // leaves only the training column means to subtract.
     bias = -transform.transpose() * col_mean;
-    train.reset(f);
+    // A copy of the training vectors: transforming the given features in place leaves the fit as it was.
+    std::vector<int> all(n);
+    std::iota(all.begin(), all.end(), 0);
+    train.reset(f->select(all));
     return true;
   }
 
