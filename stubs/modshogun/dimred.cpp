@@ -6,6 +6,11 @@
 #include "embedding.h"
 #include "kernel.h"
 
+// 1 / sqrt of the first n eigenvalues (sorted descending); a component without variance gets 0.
+static Vec inverse_roots(const Vec& values, int n) {
+  return values.head(n).unaryExpr([&](double l) { return l > 1e-12 * values(0) ? 1 / std::sqrt(l) : 0.0; });
+}
+
 struct PCA : DimensionReductionPreprocessor {
   bool whitening;
   int mode;
@@ -37,8 +42,7 @@ struct PCA : DimensionReductionPreprocessor {
     mean = m;
     transform = vectors.leftCols(keep);
     // A component without variance has nothing to scale: whitening leaves it at zero.
-    Vec inv = eigenvalues.head(keep).unaryExpr([&](double l) { return l > 1e-12 * eigenvalues(0) ? 1 / std::sqrt(l) : 0.0; });
-    if (whitening) transform *= inv.asDiagonal();
+    if (whitening) transform *= inverse_roots(eigenvalues, keep).asDiagonal();
     return true;
   }
 
@@ -73,8 +77,7 @@ struct KernelPCA : DimensionReductionPreprocessor {
     Mat vectors;
     eigen_desc(c, values, vectors);
     // A component without variance (the centring always leaves one) gets no coefficients.
-    Vec inv = values.head(target_dim).unaryExpr([&](double l) { return l > 1e-12 * values(0) ? 1 / std::sqrt(l) : 0.0; });
-    transform = vectors.leftCols(target_dim) * inv.asDiagonal();
+    transform = vectors.leftCols(target_dim) * inverse_roots(values, target_dim).asDiagonal();
     // The components are orthogonal to the constant vector, so centring a new kernel column
     // leaves only the training column means to subtract.
     bias = -transform.transpose() * col_mean;
