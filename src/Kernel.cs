@@ -55,19 +55,19 @@ public class Kernel : SGObject {
     // This check runs before the buffer is read, so a native failure throws instead of the header
     // being read.
     if (modshogunPINVOKE.SWIGPendingException.Pending) throw modshogunPINVOKE.SWIGPendingException.Retrieve();
-    int[] x = new int[2];
-    Marshal.Copy(cArrayWrapperPtr, x, 0, 2);
-    int xCPtr = x[0];
-    int yCPtr = x[1];
+    int[] dims = new int[2];
+    Marshal.Copy(cArrayWrapperPtr, dims, 0, 2);
+    int rows = dims[0];
+    int cols = dims[1];
     // A zero in either dimension gives an empty array and copies no elements.
-    int arrayLen = xCPtr*yCPtr;
+    int arrayLen = rows*cols;
     double[] cArray = new double[arrayLen];
     // The doubles start right after the two-int header.
     Marshal.Copy(new IntPtr(cArrayWrapperPtr.ToInt64() + 2 * Marshal.SizeOf(typeof(int))), cArray, 0, arrayLen);
-    double[,] managedArray = new double[xCPtr , yCPtr];
-    for (int i = 0; i < xCPtr; i++)
-      for (int j = 0; j < yCPtr; j++)
-        managedArray[i, j] = cArray[i*yCPtr + j];
+    double[,] managedArray = new double[rows , cols];
+    for (int i = 0; i < rows; i++)
+      for (int j = 0; j < cols; j++)
+        managedArray[i, j] = cArray[i*cols + j];
     return managedArray;
   }
 
@@ -77,11 +77,11 @@ public class Kernel : SGObject {
   public virtual double[] get_kernel_col(int j) {
     IntPtr cArrayWrapperPtr = modshogunPINVOKE.Kernel_get_kernel_col(swigCPtr, j);
     if (modshogunPINVOKE.SWIGPendingException.Pending) throw modshogunPINVOKE.SWIGPendingException.Retrieve();
-    int[] x = new int[1];
-    Marshal.Copy(cArrayWrapperPtr, x, 0, 1);
-    int output_lenCPtr = x[0];
-    double[] cArray = new double[output_lenCPtr];
-    Marshal.Copy(new IntPtr(cArrayWrapperPtr.ToInt64() + Marshal.SizeOf(typeof(int))), cArray, 0, output_lenCPtr);
+    int[] dims = new int[1];
+    Marshal.Copy(cArrayWrapperPtr, dims, 0, 1);
+    int output_len = dims[0];
+    double[] cArray = new double[output_len];
+    Marshal.Copy(new IntPtr(cArrayWrapperPtr.ToInt64() + Marshal.SizeOf(typeof(int))), cArray, 0, output_len);
     return cArray;
   }
 
@@ -91,11 +91,11 @@ public class Kernel : SGObject {
   public virtual double[] get_kernel_row(int i) {
     IntPtr cArrayWrapperPtr = modshogunPINVOKE.Kernel_get_kernel_row(swigCPtr, i);
     if (modshogunPINVOKE.SWIGPendingException.Pending) throw modshogunPINVOKE.SWIGPendingException.Retrieve();
-    int[] x = new int[1];
-    Marshal.Copy(cArrayWrapperPtr, x, 0, 1);
-    int output_lenCPtr = x[0];
-    double[] cArray = new double[output_lenCPtr];
-    Marshal.Copy(new IntPtr(cArrayWrapperPtr.ToInt64() + Marshal.SizeOf(typeof(int))), cArray, 0, output_lenCPtr);
+    int[] dims = new int[1];
+    Marshal.Copy(cArrayWrapperPtr, dims, 0, 1);
+    int output_len = dims[0];
+    double[] cArray = new double[output_len];
+    Marshal.Copy(new IntPtr(cArrayWrapperPtr.ToInt64() + Marshal.SizeOf(typeof(int))), cArray, 0, output_len);
     return cArray;
   }
 

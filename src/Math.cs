@@ -480,15 +480,15 @@ public class Math : SGObject {
   /// takes a flat buffer plus its row and column counts.
   /// </summary>
   public static double[] fishers_exact_test_for_multiple_2x3_tables(double[,] tables) {
-    // The pending-exception check comes before any read of pLocals, so a native failure surfaces
+    // The pending-exception check comes before any read of resultPtr, so a native failure surfaces
     // as a managed exception instead of a read through a pointer that may be invalid.
-    IntPtr pLocals = modshogunPINVOKE.Math_fishers_exact_test_for_multiple_2x3_tables(tables.GetLength(0), tables.GetLength(1), tables);
+    IntPtr resultPtr = modshogunPINVOKE.Math_fishers_exact_test_for_multiple_2x3_tables(tables.GetLength(0), tables.GetLength(1), tables);
     if (modshogunPINVOKE.SWIGPendingException.Pending) throw modshogunPINVOKE.SWIGPendingException.Retrieve();
     int[] resultLength = new int[1];
 
     // The first int of the block is the number of results; with three result values the block is 4
     // bytes of count followed by 24 bytes of doubles.
-    Marshal.Copy(pLocals, resultLength, 0, 1);
+    Marshal.Copy(resultPtr, resultLength, 0, 1);
     int length = resultLength[0];
     double[] result = new double[length];
 
@@ -496,7 +496,7 @@ public class Math : SGObject {
     // block at address 1000, for example, the first double is read from 1004. Nothing here aligns
     // that offset to eight bytes, so the native writer has to use the same layout. The block is
     // only read and never released here.
-    Marshal.Copy(new IntPtr(pLocals.ToInt64() + Marshal.SizeOf(typeof(int))), result, 0, length);
+    Marshal.Copy(new IntPtr(resultPtr.ToInt64() + Marshal.SizeOf(typeof(int))), result, 0, length);
     return result;
   }
 

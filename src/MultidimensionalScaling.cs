@@ -47,18 +47,18 @@ public class MultidimensionalScaling : EmbeddingConverter {
   }
 
   public double[] get_eigenvalues() {
-    IntPtr pLongArray = modshogunPINVOKE.MultidimensionalScaling_get_eigenvalues(swigCPtr);
+    IntPtr arrayPtr = modshogunPINVOKE.MultidimensionalScaling_get_eigenvalues(swigCPtr);
     // The pending error is checked before the returned buffer is read.
     if (modshogunPINVOKE.SWIGPendingException.Pending) throw modshogunPINVOKE.SWIGPendingException.Retrieve();
-  			int[] mangleArray = new int[1];
+  			int[] sizeArray = new int[1];
   			// The buffer starts with one int holding the element count.
-  			Marshal.Copy(pLongArray, mangleArray, 0, 1);
-  			int mangleReturnSize = mangleArray[0];
-  			  double[] mangleReturn = new double[mangleReturnSize];
+  			Marshal.Copy(arrayPtr, sizeArray, 0, 1);
+  			int arraySize = sizeArray[0];
+  			  double[] eigenvalues = new double[arraySize];
   			  // The doubles follow the count directly, at byte offset sizeof(int), which is 4. A
   			  // count of 3 copies bytes 4 to 27 into three doubles.
-  			  Marshal.Copy(new System.IntPtr(pLongArray.ToInt64() + Marshal.SizeOf(typeof(int))), mangleReturn, 0, mangleReturnSize);
-    return mangleReturn;
+  			  Marshal.Copy(new System.IntPtr(arrayPtr.ToInt64() + Marshal.SizeOf(typeof(int))), eigenvalues, 0, arraySize);
+    return eigenvalues;
   }
 
   /// <summary>
