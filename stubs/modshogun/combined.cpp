@@ -171,4 +171,4 @@ API unsigned CSharp_CombinedKernel_precompute_subkernels(void* self) {
     return true;
   });
 }
-ENTRY(void*, CombinedKernel_KernelToCombinedKernel, (void* self, void* n), (void*)dynamic_cast<CombinedKernel*>(as<Kernel>(n, "n")))
+ENTRY(void*, CombinedKernel_KernelToCombinedKernel, (void* self, void* n), dynamic_cast<CombinedKernel*>(as<Kernel>(n, "n")))

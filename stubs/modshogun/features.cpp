@@ -214,7 +214,7 @@ API int CSharp_Features_add_preprocessor(void* self, void* p) {
 }
 
 API void* CSharp_Features_get_preprocessor(void* self, int num) {
-  return guard([&] { return static_cast<void*>(preprocessor(as<Features>(self), num)); });
+  return guard([&] { return preprocessor(as<Features>(self), num); });
 }
 
 // The removed preprocessor keeps a hold of its own for the caller.

@@ -491,7 +491,7 @@ API void CSharp_PluginEstimate_set_features(void* self, void* f) {
 }
 
 API void* CSharp_PluginEstimate_get_features(void* self) {
-  return guard([&] { return static_cast<void*>(as<PluginEstimate>(self)->features.get()); });
+  return guard([&] { return as<PluginEstimate>(self)->features.get(); });
 }
 
 API unsigned CSharp_PluginEstimate_check_models(void* self) {
@@ -603,7 +603,7 @@ API double CSharp_FKFeatures_get_weight_a(void* self) {
 }
 
 API void* CSharp_FKFeatures_set_feature_matrix(void* self) {
-  return guard([&] { return static_cast<void*>(as<FKFeatures>(self)->compute()); });
+  return guard([&] { return as<FKFeatures>(self)->compute(); });
 }
 
 API void* CSharp_new_TOPFeatures__SWIG_0() {
@@ -631,7 +631,7 @@ API void CSharp_TOPFeatures_set_models(void* self, void* p, void* n) {
 }
 
 API void* CSharp_TOPFeatures_set_feature_matrix(void* self) {
-  return guard([&] { return static_cast<void*>(as<TOPFeatures>(self)->compute()); });
+  return guard([&] { return as<TOPFeatures>(self)->compute(); });
 }
 
 API int CSharp_TOPFeatures_compute_num_features(void* self) {

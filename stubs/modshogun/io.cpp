@@ -338,7 +338,7 @@ API char* CSharp_SGIO_skip_blanks(const char* str) {
 }
 
 API void* CSharp_SGIO_get_target(void* self) {
-  return guard([&] { return static_cast<void*>(as<SGIO>(self)->target); });
+  return guard([&] { return as<SGIO>(self)->target; });
 }
 API void CSharp_SGIO_set_target(void* self, void* target) {
   guard([&] { as<SGIO>(self)->target = need(static_cast<FILE*>(target), "target"); });

@@ -190,14 +190,14 @@ API unsigned CSharp_Kernel_set_normalizer(void* self, void* n) {
     return k->lhs && k->rhs ? k->normalizer->init(k) : true;
   });
 }
-ENTRY(void*, Kernel_get_normalizer, (void* self), (void*)as<Kernel>(self)->normalizer.get())
+ENTRY(void*, Kernel_get_normalizer, (void* self), as<Kernel>(self)->normalizer.get())
 ENTRY(unsigned, Kernel_init_normalizer, (void* self), as<Kernel>(self)->normalizer->init(as<Kernel>(self)))
 ENTRY(void, Kernel_save, (void* self, void* f),
       as<AsciiFile>(f, "writer")->write_matrix(as<Kernel>(self)->kernel_matrix()))
 ENTRY(void, Kernel_load, (void* self, void* f),
       void(as<Kernel>(self)->custom = as<AsciiFile>(f, "loader")->read_matrix()))
-ENTRY(void*, Kernel_get_lhs, (void* self), (void*)as<Kernel>(self)->lhs.get())
-ENTRY(void*, Kernel_get_rhs, (void* self), (void*)as<Kernel>(self)->rhs.get())
+ENTRY(void*, Kernel_get_lhs, (void* self), as<Kernel>(self)->lhs.get())
+ENTRY(void*, Kernel_get_rhs, (void* self), as<Kernel>(self)->rhs.get())
 ENTRY(int, Kernel_get_num_vec_lhs, (void* self), as<Kernel>(self)->num_lhs())
 ENTRY(int, Kernel_get_num_vec_rhs, (void* self), as<Kernel>(self)->num_rhs())
 ENTRY(unsigned, Kernel_has_features, (void* self), as<Kernel>(self)->lhs&& as<Kernel>(self)->rhs)
@@ -237,7 +237,7 @@ API void* CSharp_Kernel_get_subkernel_weights(void* self, void* num) {
     Kernel* k = as<Kernel>(self);
     k->weight_cache = k->subkernel_weights();
     *need(static_cast<int*>(num), "num_weights") = k->weight_cache.size();
-    return (void*)k->weight_cache.data();
+    return k->weight_cache.data();
   });
 }
 ENTRY(void, Kernel_set_subkernel_weights, (void* self, int n, double* w),

@@ -163,7 +163,7 @@ ENTRY(unsigned, LinearKernel_init_optimization__SWIG_1, (void* self, void* km),
 // The normal itself, valid while the kernel keeps it; *len gets its length.
 ENTRY(void*, LinearKernel_get_normal, (void* self, void* len),
       (*need(static_cast<int*>(len), "len") = as<LinearKernel>(self)->w.size(),
-       (void*)as<LinearKernel>(self)->w.data()))
+       as<LinearKernel>(self)->w.data()))
 // *dst_w gets a new copy of the normal, *dst_dims its length.
 ENTRY(void, LinearKernel_get_w, (void* self, void* dst_w, void* dst_dims),
       void((need(dst_w, "dst_w"), *need(static_cast<int*>(dst_dims), "dst_dims") = as<LinearKernel>(self)->w.size(),

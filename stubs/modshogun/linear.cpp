@@ -105,7 +105,7 @@ API void CSharp_LinearMachine_set_bias(void* self, double b) {
 }
 
 API void* CSharp_LinearMachine_get_features(void* self) {
-  return guard([&] { return static_cast<void*>(as<LinearMachine>(self)->features.get()); });
+  return guard([&] { return as<LinearMachine>(self)->features.get(); });
 }
 
 API void CSharp_LinearMachine_set_features(void* self, void* feat) {

@@ -165,7 +165,7 @@ API long long CSharp_Math_nchoosek(int n, int k) {
 }
 
 // Long doubles: the result is a new native value.
-#define NEW_LONG_DOUBLE(EXPR) guard([&] { return static_cast<void*>(new long double(EXPR)); })
+#define NEW_LONG_DOUBLE(EXPR) guard([&] { return new long double(EXPR); })
 API void* CSharp_Math_sqrt__SWIG_2(void* x) { return NEW_LONG_DOUBLE(std::sqrt(*ptr<long double>(x, "x"))); }
 API void* CSharp_Math_lgammal(void* x) { return NEW_LONG_DOUBLE(std::lgamma(*ptr<long double>(x, "x"))); }
 API void* CSharp_Math_powl(void* x, void* n) {
@@ -201,7 +201,7 @@ API void* CSharp_Math_randperm(int n) {
     int* p = new int[n];
     std::iota(p, p + n, 0);
     std::shuffle(p, p + n, rng());
-    return static_cast<void*>(p);
+    return p;
   });
 }
 
@@ -325,7 +325,7 @@ API void* CSharp_Math_pinv__SWIG_0(void* m, int rows, int cols, void* target) {
     Mat inverse = Mat(matrix(m, rows, cols, "matrix")).completeOrthogonalDecomposition().pseudoInverse();
     double* out = target ? static_cast<double*>(target) : new double[inverse.size()];
     Map(out, cols, rows) = inverse;
-    return static_cast<void*>(out);
+    return out;
   });
 }
 API void* CSharp_Math_pinv__SWIG_1(void* m, int rows, int cols) { return CSharp_Math_pinv__SWIG_0(m, rows, cols, nullptr); }
@@ -360,7 +360,7 @@ API void* CSharp_Math_compute_eigenvectors(void* m, int n, int m_cols) {
     a = solver.eigenvectors();
     double* values = new double[n];
     Map(values, n, 1) = solver.eigenvalues();
-    return static_cast<void*>(values);
+    return values;
   });
 }
 

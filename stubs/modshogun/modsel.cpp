@@ -301,7 +301,7 @@ ENTRY(void, ParameterCombination_print_tree__SWIG_0, (void* self, int prefix_num
 ENTRY(void, ParameterCombination_print_tree__SWIG_1, (void* self), as<PC>(self)->print(0))
 ENTRY(void, ParameterCombination_append_child, (void* self, void* child),
       void(as<PC>(self)->children.emplace_back(as<PC>(child, "child"))))
-ENTRY(unsigned, ParameterCombination_has_children, (void* self), unsigned(!as<PC>(self)->children.empty()))
+ENTRY(unsigned, ParameterCombination_has_children, (void* self), !as<PC>(self)->children.empty())
 ENTRY(void*, ParameterCombination_copy_tree, (void* self), give(as<PC>(self)->copy()))
 ENTRY(void, ParameterCombination_apply_to_machine, (void* self, void* machine),
       as<PC>(self)->apply(as<Machine>(machine, "machine")))
@@ -329,7 +329,7 @@ API void* CSharp_ParameterCombination_parameter_set_multiplication(void* set_1, 
         out->push_back(new Parameter(*need(p, "set_1 element")));
         for (auto& kv : *need(q, "set_2 element")) (*out->back())[kv.first] = kv.second;
       }
-    return static_cast<void*>(out);
+    return out;
   });
 }
 
@@ -339,7 +339,7 @@ API void* CSharp_DynamicParameterCombinationArray_get_element(void* self, int in
   return guard([&] {
     auto& items = as<DynamicParameterCombinationArray>(self)->items;
     check_index(index, items.size(), "element");
-    return static_cast<void*>(items[index].get());
+    return items[index].get();
   });
 }
 

@@ -129,7 +129,7 @@ struct MultitaskKernelTreeNormalizer : MultitaskKernelMklNormalizer {
   API void* CSharp_##X##_KernelNormalizerTo##X(void* self, void* n) { \
     return guard([&] { \
       as<X>(self); \
-      return static_cast<void*>(dynamic_cast<X*>(as<KernelNormalizer>(n, "n"))); \
+      return dynamic_cast<X*>(as<KernelNormalizer>(n, "n")); \
     }); \
   }
 
@@ -143,10 +143,10 @@ struct MultitaskKernelTreeNormalizer : MultitaskKernelMklNormalizer {
     }); \
   } \
   API void* CSharp_##X##_get_task_vector_lhs(void* self) { \
-    return guard([&] { return static_cast<void*>(new std::vector<int>(as<X>(self)->lhs)); }); \
+    return guard([&] { return new std::vector<int>(as<X>(self)->lhs); }); \
   } \
   API void* CSharp_##X##_get_task_vector_rhs(void* self) { \
-    return guard([&] { return static_cast<void*>(new std::vector<int>(as<X>(self)->rhs)); }); \
+    return guard([&] { return new std::vector<int>(as<X>(self)->rhs); }); \
   } \
   API double CSharp_##X##_get_task_similarity(void* self, int a, int b) { \
     return guard([&] { return at(as<X>(self)->similarity, a, b); }); \

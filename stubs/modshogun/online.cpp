@@ -456,7 +456,7 @@ API void CSharp_OnlineLinearMachine_set_bias(void* self, float b) {
 }
 
 API void* CSharp_OnlineLinearMachine_get_features(void* self) {
-  return guard([&] { return static_cast<void*>(olm(self)->features.get()); });
+  return guard([&] { return olm(self)->features.get(); });
 }
 
 API void CSharp_OnlineLinearMachine_set_features(void* self, void* feat) {
@@ -540,7 +540,7 @@ API void CSharp_OnlineSVMSGD_set_regularized_bias_enabled(void* self, unsigned b
 
 // The loss object held; a null loss puts the hinge loss back.
 API void* CSharp_OnlineSVMSGD_get_loss_function(void* self) {
-  return guard([&] { return static_cast<void*>(as<OnlineSVMSGD>(self)->loss.get()); });
+  return guard([&] { return as<OnlineSVMSGD>(self)->loss.get(); });
 }
 
 API void CSharp_OnlineSVMSGD_set_loss_function(void* self, void* loss) {
@@ -653,5 +653,5 @@ API float CSharp_VowpalWabbit_compute_exact_norm_quad(void* self, void* weights,
 }
 
 API void* CSharp_VowpalWabbit_get_env(void* self) {
-  return guard([&] { return static_cast<void*>(&vw(self)->env); });
+  return guard([&] { return &vw(self)->env; });
 }

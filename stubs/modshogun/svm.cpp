@@ -387,7 +387,7 @@ API void CSharp_LaRank_set_batch_mode(void* self, unsigned enable) {
   guard([&] { as<LaRank>(self)->batch_mode = enable; });
 }
 API unsigned CSharp_LaRank_get_batch_mode(void* self) {
-  return guard([&] { return static_cast<unsigned>(as<LaRank>(self)->batch_mode); });
+  return guard([&] { return as<LaRank>(self)->batch_mode; });
 }
 API void CSharp_LaRank_set_tau(void* self, double tau) {
   guard([&] { as<LaRank>(self)->tau = tau; });

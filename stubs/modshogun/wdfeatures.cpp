@@ -207,7 +207,7 @@ ENTRY(void, WDSVMOcas_set_normalization_const, (void* self), ocas(self)->set_nor
 ENTRY(double, WDSVMOcas_get_normalization_const, (void* self), ocas(self)->norm)
 ENTRY(void, WDSVMOcas_set_features, (void* self, void* f),
       ocas(self)->features.reset(as_or_null<StringByteFeatures>(f, "feat")))
-ENTRY(void*, WDSVMOcas_get_features, (void* self), static_cast<void*>(ocas(self)->features.get()))
+ENTRY(void*, WDSVMOcas_get_features, (void* self), ocas(self)->features.get())
 ENTRY(void*, WDSVMOcas_apply__SWIG_0, (void* self), give(ocas(self)->apply()))
 ENTRY(void*, WDSVMOcas_apply__SWIG_1, (void* self, void* data), give(ocas(self)->apply(as<Features>(data, "data"))))
 ENTRY(double, WDSVMOcas_apply__SWIG_2, (void* self, int i), ocas(self)->apply(i))
